@@ -1,0 +1,11 @@
+// Component.cs
+
+namespace NetworkPlanner.BusinessLogic
+{
+    public class Component
+    {
+        public Component()
+        {
+        }
+    }
+}

@@ -1,0 +1,16 @@
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace NetworkPlanner.WindowsApplication {
+    public class Heading3Label : Label {
+        /// <summary>
+        /// Font and colour are applied when the control is created, so designer settings are
+        /// replaced.
+        /// </summary>
+        protected override void OnCreateControl() {
+            Font = NetworkPlannerApplication.Heading3Font;
+            ForeColor = NetworkPlannerApplication.Heading3Color;
+            base.OnCreateControl();
+        }
+    }
+}
