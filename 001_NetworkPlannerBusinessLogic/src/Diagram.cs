@@ -169,7 +169,7 @@ namespace NetworkPlanner.BusinessLogic
                     // Without a third adapter, adapter 1 moves to the right ICS slot and carries
                     // the connection jack. With a third adapter, adapter 3 takes that slot and
                     // adapter 1 moves to the third slot.
-                    if(computer.nicRequired3 == ProductType.None)
+                    if(computer.nicRequired3 == ProductType.NotSpecified)
                     {
                         nicCoord = DiagramCoordinates.IcsNicRight;
                         if (computer.nicRequired1 != ProductType.NicEthernetBuiltin && computer.nicRequired1 != ProductType.NicWirelessBuiltin)

@@ -38,6 +38,9 @@ namespace NetworkPlanner.BusinessLogic {
         ConnectionPlc       = 33,
         PciToUsb            = 34,
         PCcardToUsb         = 35,
+        NicHpnaBuiltIn      = 36,
+        ICSComputerXPupgrade2K    = 37,
+        ICSComputerXPupgradeOther = 38,
         /// <summary>
         /// ICSWireless jumps to 100, away from the run ending at 35.
         /// </summary>

@@ -502,11 +502,11 @@ namespace NetworkPlanner.BusinessLogic
 				layoutID = (numberRooms == 1) ? LayoutType.CC : LayoutType.C_C;
 				if (computerOrder[0].IsDesktop)
 				{
-					deskLapCfg = computerOrder[1].IsDesktop ? DeskLapType.dd : DeskLapType.dl;
+					deskLapCfg = computerOrder[1].IsDesktop ? DeskLapType.DD : DeskLapType.DL;
 				}
 				else
 				{
-					deskLapCfg = computerOrder[1].IsDesktop ? DeskLapType.ld : DeskLapType.ll; 
+					deskLapCfg = computerOrder[1].IsDesktop ? DeskLapType.LD : DeskLapType.LL; 
 				}
 			}
 			else
@@ -532,22 +532,22 @@ namespace NetworkPlanner.BusinessLogic
 				{
 					if (computerOrder[1].IsDesktop)
 					{
-						deskLapCfg = computerOrder[2].IsDesktop ? DeskLapType.ddd : DeskLapType.ddl;
+						deskLapCfg = computerOrder[2].IsDesktop ? DeskLapType.DDD : DeskLapType.DDL;
 					}
 					else
 					{
-						deskLapCfg = computerOrder[2].IsDesktop ? DeskLapType.dld : DeskLapType.dll;
+						deskLapCfg = computerOrder[2].IsDesktop ? DeskLapType.DLD : DeskLapType.DLL;
 					}
 				}
 				else
 				{
 					if (computerOrder[1].IsDesktop)
 					{
-						deskLapCfg = computerOrder[2].IsDesktop ? DeskLapType.ldd : DeskLapType.ldl;
+						deskLapCfg = computerOrder[2].IsDesktop ? DeskLapType.LDD : DeskLapType.LDL;
 					}
 					else
 					{
-						deskLapCfg = computerOrder[2].IsDesktop ? DeskLapType.lld : DeskLapType.llr;
+						deskLapCfg = computerOrder[2].IsDesktop ? DeskLapType.LLD : DeskLapType.LLL;
 					}
 				}
 			}
@@ -1385,11 +1385,11 @@ namespace NetworkPlanner.BusinessLogic
 					{
 						if (gatewaySolution)
 						{
-							obj.AddStep(hasAdapterNIC ? SetupStepType.NicRgEthSameRoom : SetupStepType.NicWiredRg);
+							obj.AddStep(hasAdapterNIC ? SetupStepType.NicEthRgX : SetupStepType.NicEthRg);
 						}
 						else
 						{
-							obj.AddStep(hasAdapterNIC ? SetupStepType.NicIcsEthSameRoom : SetupStepType.NicWiredIcs);
+							obj.AddStep(hasAdapterNIC ? SetupStepType.NicEthHubX : SetupStepType.NicEthHub);
 						}
 					}
 					else
@@ -1401,18 +1401,18 @@ namespace NetworkPlanner.BusinessLogic
 							if (firstHub2)
 							{
 								obj.AddStep(SetupStepType.HubSetup);
-								obj.AddStep(hasAdapterNIC ? SetupStepType.NicIcsEthSameRoom : SetupStepType.NicWiredIcs);
+								obj.AddStep(hasAdapterNIC ? SetupStepType.NicEthHubX : SetupStepType.NicEthHub);
 								obj.AddStep(SetupStepType.HubWall);
 								firstHub2 = false;
 							}
 							else
 							{
-								obj.AddStep(hasAdapterNIC ? SetupStepType.NicIcsEthSameRoom : SetupStepType.NicWiredIcs);
+								obj.AddStep(hasAdapterNIC ? SetupStepType.NicEthHubX : SetupStepType.NicEthHub);
 							}
 						}
 						else
 						{
-							obj.AddStep(hasAdapterNIC ? SetupStepType.NicIcsEthDiffRoom : SetupStepType.NicWiredIcsNoHub);
+							obj.AddStep(hasAdapterNIC ? SetupStepType.NicEthWallX : SetupStepType.NicEthWall);
 						}
 					}
 					obj.AddTip(HeaderTipType.TipEth);
@@ -1605,7 +1605,7 @@ namespace NetworkPlanner.BusinessLogic
 			// of the ICS product is described in that case.
 			if (roomConnection == Connection.None)
 			{
-				ptype = hasWireless ? ProductType.ICSEthernet100 : ProductType.ICSEthernet;
+				ptype = hasWireless ? ProductType.ICSWireless : ProductType.ICSEthernet;
 				jackSolution = hasWireless;
 			}
 			else if (roomConnection == Connection.Ethernet)
