@@ -445,10 +445,10 @@ namespace NetworkPlanner.WindowsApplication
 		{
 			Solution solution = NetworkPlannerApplication.Solution;
 
-			// Computer indices start at 1. The page is shown as soon as any computer has no modem;
+			// Computer indices start at 1. The page is shown as soon as any computer has a USB modem;
 			// with zero computers it is skipped.
 			for (int i = 1; i <= solution.NumberComputers; i++)
-				if (((Computer)solution.GetComputer(i)).Modem == ModemType.None)
+				if (((Computer)solution.GetComputer(i)).Modem == ModemType.BroadBandUSB)
 					return false;
 
 			return true;
@@ -470,7 +470,7 @@ namespace NetworkPlanner.WindowsApplication
 					names[i].Text = NetworkPlannerApplication.GetDisplayName(computers[i]);
 					names[i].Show();
 
-					if (computers[i].Modem == ModemType.None)
+					if (computers[i].Modem == ModemType.BroadBandUSB)
 					{
 						// Index 0 is the "yes" item added first in the constructor, so a computer
 						// with a USB Ethernet modem starts on "yes" and every other computer
@@ -485,16 +485,16 @@ namespace NetworkPlanner.WindowsApplication
 						string noteText = null;
 						switch (((Computer)computers[i]).Modem)
 						{
-							case ModemType.BroadbandEthernetModem:
+							case ModemType.BroadBandEthernet:
 								noteText = "broadbandethernet";
 								break;
-							case ModemType.BroadbandDialupInternal:
+							case ModemType.BroadBandInternal:
 								noteText = "broadbandinternal";
 								break;
-							case ModemType.DialupModem:
+							case ModemType.Dialup:
 								noteText = "dialup";
 								break;
-							case ModemType.None:
+							case ModemType.BroadBandUSB:
 								break;
 							default:
 								noteText = "notconnected";

@@ -42,15 +42,15 @@ namespace NetworkPlanner.WindowsApplication
 			// nonicchoices[4] is used for notebooks alone.
 			desktopChoices = new NicItem[] {new NicItem(NICType.None, nonicchoices[0]),
 										 new NicItem(NICType.Ethernet, nonicchoices[1]),
-										 new NicItem(NICType.BuiltInEthernet, nonicchoices[2]),
+										 new NicItem(NICType.EthernetBuiltin, nonicchoices[2]),
 										 new NicItem(NICType.Wireless, nonicchoices[3]),
-										 new NicItem(NICType.Unknown, nonicchoices[5])};
+										 new NicItem(NICType.NotSpecified, nonicchoices[5])};
 			notebookChoices = new NicItem[] {new NicItem(NICType.None, nonicchoices[0]),
 										  new NicItem(NICType.Ethernet, nonicchoices[1]),
-										  new NicItem(NICType.BuiltInEthernet, nonicchoices[2]),
+										  new NicItem(NICType.EthernetBuiltin, nonicchoices[2]),
 										  new NicItem(NICType.Wireless, nonicchoices[3]),
-										  new NicItem(NICType.BuiltInWireless, nonicchoices[4]),
-										  new NicItem(NICType.Unknown, nonicchoices[5])};
+										  new NicItem(NICType.WirelessBuiltin, nonicchoices[4]),
+										  new NicItem(NICType.NotSpecified, nonicchoices[5])};
 		}
 		protected override void Dispose( bool disposing )
 		{
@@ -193,8 +193,8 @@ namespace NetworkPlanner.WindowsApplication
 			Solution s = NetworkPlannerApplication.Solution;
 			for (int i = 1; i <= s.NumberComputers; i++)
 			{
-				//Show this page unless every computer uses a cellular modem.
-				if (s.GetComputer(i).Modem != ModemType.CellularModem)
+				//Show this page unless every computer gives its adapter to a broadband Ethernet modem.
+				if (s.GetComputer(i).Modem != ModemType.BroadBandEthernet)
 				{
 					return false;
 				}
@@ -230,7 +230,7 @@ namespace NetworkPlanner.WindowsApplication
 
 					// The modem case is tested before ownership, so an owned computer with an
 					// existing modem gets the modem note, not a dropdown.
-					if (computers[i].Modem == ModemType.ExistingModem)
+					if (computers[i].Modem == ModemType.BroadBandEthernet)
 					{
 						//Connects through its modem; no adapter choice needed.
 						computerNotes[i].Text = NetworkPlannerApplication.GetResourceString("existingmodemnic");

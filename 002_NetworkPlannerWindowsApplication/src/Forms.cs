@@ -46,6 +46,66 @@ namespace NetworkPlanner.WindowsApplication
         }
     }
 
+    /// <summary>
+    /// A ComboBox item holding a ModemType, shown by its name.
+    /// </summary>
+    class ModemItem
+    {
+        public ModemType modem;
+        public String name;
+
+        public ModemItem(ModemType modem, String name)
+        {
+            this.modem = modem;
+            this.name = name;
+        }
+
+        override
+        public String ToString()
+        {
+            return name;
+        }
+
+        public static void SetSelectedItem(ComboBox cb, ModemType modem)
+        {
+            cb.SelectedIndex = -1;
+            for (int index = 0; index < cb.Items.Count && cb.SelectedIndex < 0; index++)
+            {
+                if (((ModemItem)cb.Items[index]).modem == modem) cb.SelectedIndex = index;
+            }
+        }
+    }
+
+    /// <summary>
+    /// A ComboBox item holding an OSType, shown by its name.
+    /// </summary>
+    class OSItem
+    {
+        public OSType os;
+        public String name;
+
+        public OSItem(OSType os, String name)
+        {
+            this.os = os;
+            this.name = name;
+        }
+
+        override
+        public String ToString()
+        {
+            return name;
+        }
+
+        public static void SetSelectedItem(ComboBox cb, OSType os)
+        {
+            cb.SelectedIndex = -1;
+            for (int index = 0; index < cb.Items.Count && cb.SelectedIndex < 0; index++)
+            {
+                if (((OSItem)cb.Items[index]).os == os) cb.SelectedIndex = index;
+            }
+        }
+    }
+
     public class FormUtils
     {
         /// <summary>

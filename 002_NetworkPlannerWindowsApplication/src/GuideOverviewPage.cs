@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.Drawing;
-using BusinessLogic;
+using NetworkPlanner.BusinessLogic;
 using NP = NetworkPlanner;
 using NetworkPlanner.Wizard;
 
@@ -56,7 +56,7 @@ namespace NetworkPlanner.WindowsApplication {
 		/// the contents of this method with the code editor.
 		/// </summary>
 		private void InitializeComponent() {
-			System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(GuideOverviewPage));
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(GuideOverviewPage));
 			this.HeadlineLabel = new NetworkPlanner.WindowsApplication.Heading1Label();
 			this.label1 = new System.Windows.Forms.Label();
 			this.DiagramLinkLabel = new NetworkPlanner.WindowsApplication.HoverLinkLabel();

@@ -47,16 +47,16 @@ namespace NetworkPlanner.WindowsApplication {
 	    String broadbandInternal = NetworkPlannerApplication.GetResourceString("broadbandinternal");
 	    String dialup = NetworkPlannerApplication.GetResourceString("dialup");
 	    desktopChoices = new ModemItem[] {
-		new ModemItem(ModemType.None, notConnected),
-		new ModemItem(ModemType.BroadbandEthernet, broadbandEthernet),
-		new ModemItem(ModemType.BroadbandUSB, broadbandUSB),
-		new ModemItem(ModemType.BroadbandInternal, broadbandInternal),
+		new ModemItem(ModemType.NotConnected, notConnected),
+		new ModemItem(ModemType.BroadBandEthernet, broadbandEthernet),
+		new ModemItem(ModemType.BroadBandUSB, broadbandUSB),
+		new ModemItem(ModemType.BroadBandInternal, broadbandInternal),
 		new ModemItem(ModemType.Dialup, dialup)
 	    };
 	    notebookChoices = new ModemItem[] {
-		new ModemItem(ModemType.None, notConnected),
-		new ModemItem(ModemType.BroadbandEthernet, broadbandEthernet),
-		new ModemItem(ModemType.BroadbandUSB, broadbandUSB),
+		new ModemItem(ModemType.NotConnected, notConnected),
+		new ModemItem(ModemType.BroadBandEthernet, broadbandEthernet),
+		new ModemItem(ModemType.BroadBandUSB, broadbandUSB),
 		new ModemItem(ModemType.Dialup, dialup)
 	    };
 
@@ -581,12 +581,12 @@ namespace NetworkPlanner.WindowsApplication {
 		if (computers[i] != null && choices[i].Visible) {
 		    ModemType newModem = ((ModemItem)choices[i].SelectedItem).modem;
 		    computers[i].Modem = newModem;
-		    if (newModem != ModemType.None) {
+		    if (newModem != ModemType.NotConnected) {
 			everythingElse = false;
 		    }
 		    
-		    if (newModem == ModemType.BroadbandEthernet) {
-			computers[i].NIC = NICType.USB;
+		    if (newModem == ModemType.BroadBandEthernet) {
+			computers[i].NIC = NICType.None;
 		    }
 		}
 	    }

@@ -29,6 +29,9 @@ namespace NetworkPlanner.WindowsApplication {
         static string whereToBuyURL;
         static int bannerHeight = -1;
 
+        // Spacing between the blocks of a page, in pixels
+        public static readonly int Margin = 8;
+
         // Fonts, colors, etc.
         static Font heading1Font;
         static Color heading1Color;

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.Resources;
 using System.Windows.Forms;
-using NetworkPlanner.Utility;
 using NetworkPlanner.Wizard;
 
 namespace NetworkPlanner.WindowsApplication

@@ -47,10 +47,10 @@ namespace NetworkPlanner.WindowsApplication
 
 			// Add operating system items
 			OSItem[] oses = new OSItem[] {			
-				new OSItem(OSType.WindowsXP,   NetworkPlannerApplication.GetResourceString("winxp")), 
-				new OSItem(OSType.Windows2000, NetworkPlannerApplication.GetResourceString("win2k")), 
-				new OSItem(OSType.Windows98,   NetworkPlannerApplication.GetResourceString("win98")), 
-				new OSItem(OSType.WindowsME,   NetworkPlannerApplication.GetResourceString("winme")) };
+				new OSItem(OSType.WinXP,   NetworkPlannerApplication.GetResourceString("winxp")), 
+				new OSItem(OSType.Win2K, NetworkPlannerApplication.GetResourceString("win2k")), 
+				new OSItem(OSType.Win98,   NetworkPlannerApplication.GetResourceString("win98")), 
+				new OSItem(OSType.WinME,   NetworkPlannerApplication.GetResourceString("winme")) };
 			
 			// The same OSItem instances fill all three lists, so each list has the same item
 			// order.
