@@ -33,51 +33,60 @@ namespace NetworkPlanner.WindowsApplication {
         public static readonly int Margin = 8;
 
         // Fonts, colors, etc.
-        static Font heading1Font;
-        static Color heading1Color;
-        static Font heading2Font;
-        static Color heading2Color;
-        static Font heading3Font;
-        static Color heading3Color;
-        static Font heading4Font;
-        static Color heading4Color;
-        static Font heading5Font;
-        static Color heading5Color;
-        static Color linkColor;
-        static Color activeLinkColor;
-        static Color headerColor;
-        static Font bodyFont;
-        static Font bodyPrinterFont;
-        static Color bodyColor;
-        static Color grayedOutColor;
-        static Font buttonFont;
-        static Font controlFont;
-        static Color controlColor;
-        static Color helpBackColor;
-        static Color headerBackColor;
-        static Color accentAreaColor;
-        static Color accentRuleColor;
-        static Size accentRuleSize;
+        static Font heading1Font = new Font("Verdana", 11F, FontStyle.Bold);
+        static Color heading1Color = Color.FromArgb(102, 102, 102);
+        static Font heading2Font = new Font("Tahoma", 8F, FontStyle.Bold);
+        static Color heading2Color = Color.FromArgb(109, 133, 193);
+        static Font heading3Font = new Font("Tahoma", 8F, FontStyle.Bold);
+        static Color heading3Color = Color.FromArgb(109, 133, 193);
+        static Font heading4Font = new Font("Tahoma", 8F);
+        static Color heading4Color = Color.FromArgb(200, 197, 182);
+        static Font heading5Font = new Font("Tahoma", 8F);
+        static Color heading5Color = Color.FromArgb(200, 197, 182);
+        static Color linkColor = Color.FromArgb(141, 171, 233);
+        static Color activeLinkColor = Color.FromArgb(132, 158, 222);
+        static Color headerColor = Color.White;
+        static Font bodyFont = new Font("Tahoma", 8F);
+        static Font bodyPrinterFont = new Font("Tahoma", 8F);
+        static Color bodyColor = Color.FromArgb(102, 102, 102);
+        static Color grayedOutColor = Color.FromArgb(172, 168, 153);
+        static Font buttonFont = new Font("Tahoma", 8F);
+        static Font controlFont = new Font("Tahoma", 8F);
+        static Color controlColor = Color.Black;
+        static Color helpBackColor = Color.White;
+        static Color headerBackColor = Color.White;
+        static Color accentAreaColor = Color.FromArgb(224, 234, 253);
+        static Color accentRuleColor = Color.FromArgb(224, 234, 253);
+        static Size accentRuleSize = new Size(0, 5);
 
         [STAThread]
         static void Main() {
+            Initialize();
+
+            Application.Run(mainForm);
+        }
+
+        // Everything Main does before it runs the main window
+        public static void Initialize() {
+            // The string table comes first: even the branding error message reads it.
+            generalResources = new ResourceManager("NetworkPlanner.WindowsApplication.GeneralResources", typeof(NetworkPlannerApplication).Assembly);
+
             string exeLocation = System.Reflection.Assembly.GetExecutingAssembly().Location;
-            // The directory is everything before the last backslash, so a location without one
-            // would make Substring throw.
-            ProductFilesDirectory = exeLocation.Substring(0, exeLocation.LastIndexOf('\\'));
+            // The product files sit in the directory that holds the program.
+            ProductFilesDirectory = Path.GetDirectoryName(exeLocation);
             // Branding must load before any form is built, since the forms read the name, banner
             // files and header colour.
             LoadBrandingConfig();
 
             solution = new Solution();            
+            solution.ProductInfoConfigFilePath = GetProductFilePath("ProductInfo_Config.xml");
+            solution.InstructionsFilePath = GetProductFilePath("Instructions.xml");
 
             mainForm = new NetworkPlannerForm();
             help = new Help();
 
             // Help is created first so the Help property is set before topics are loaded into it.
             Help.LoadHelp(GetProductFilePath("help_config.xml"));
-
-            Application.Run(mainForm);
         }
 
         NetworkPlannerApplication() {
@@ -178,14 +187,12 @@ namespace NetworkPlanner.WindowsApplication {
 
         // The specified file should be in the Product Files Directory
         public static string GetProductFilePath(string nameExtension) {
-            // Paths are joined with a backslash, so they take the Windows form that Main uses to
-            // find the directory.
-            return String.Format("{0}\\{1}", ProductFilesDirectory, nameExtension);
+            return Path.Combine(ProductFilesDirectory, nameExtension);
         }
 
         // The specified file should be in the Images subdirectory of the Product Files Directory
         public static string GetImageFilePath(string nameExtension) {
-            return String.Format("{0}\\Images\\{1}", ProductFilesDirectory, nameExtension);
+            return Path.Combine(ProductFilesDirectory, "Images", nameExtension);
         }
 
         // Get the display name for the specified computer. If its a computer they already own, we
@@ -283,8 +290,7 @@ namespace NetworkPlanner.WindowsApplication {
                 doc.Load (xmlReader);
                 success = true;
             } catch (Exception) {
-                // generalResources is never assigned in this class, so GetResourceString would
-                // throw here unless something else sets it first.
+                // generalResources is loaded at the start of Initialize, before this runs.
                 string errMessage = String.Format (GetResourceString ("configfilenotfound"), brandingConfigFilename);
                 MessageForm.Show (GetResourceString ("missingfile"), errMessage, MessageBoxIcon.Warning);
             } finally {
