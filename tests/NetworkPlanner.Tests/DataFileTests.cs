@@ -8,7 +8,7 @@ using Xunit;
 
 namespace NetworkPlanner.Tests
 {
-    /// <summary>The shipped ProductInfo_Config.xml and help_config.xml, read through Solution.</summary>
+    /// <summary>The shipped ProductInfo_Config.xml, Instructions.xml and help_config.xml, read through Solution.</summary>
     public class DataFileTests
     {
         static string Shipped(string name)
@@ -59,6 +59,16 @@ namespace NetworkPlanner.Tests
             Solution solution = Household(3, 1, true, OSType.WinXP, ModemType.BroadBandEthernet,
                 2, true, OSType.WinME, ModemType.NotConnected, 3, false, OSType.Win98, ModemType.Dialup);
             solution.WirelessSuitable = false;
+            return solution;
+        }
+
+        // Two Ethernet computers in the far room, the second with its own adapter.
+        static Solution TwoRooms()
+        {
+            Solution solution = Household(2, 1, true, OSType.WinXP, ModemType.BroadBandEthernet,
+                2, true, OSType.WinXP, ModemType.NotConnected, 2, true, OSType.WinXP, ModemType.NotConnected);
+            solution.EthernetSuitable = true;
+            solution.GetComputer(3).NIC = NICType.Ethernet;
             return solution;
         }
 
@@ -117,6 +127,38 @@ namespace NetworkPlanner.Tests
                 Assert.True(item.ProductHelpTopicId == null || helpIds.Contains(item.ProductHelpTopicId));
                 return item.Callout + " " + item.Quantity + " " + item.Description;
             }).ToArray();
+        }
+
+        [Fact]
+        public void InstructionsAreCompleteForEveryOfferedConfiguration()
+        {
+            foreach (Solution solution in new[] { OneRoom(), ThreeRooms(), TwoRooms() })
+            {
+                Options options = solution.GenerateOptions();
+                for (int choice = 1; choice <= options.Count; choice++)
+                {
+                    solution.SelectTopology(choice);
+                    solution.GenerateShoppingList();
+                    InstructionList instructions = solution.GenerateInstructions();
+
+                    Assert.StartsWith("These instructions", instructions.Preamble);
+                    Assert.StartsWith("Your network is ready", instructions.Postamble);
+                    Assert.True(instructions.Goals.Count > solution.NumberComputers);
+                    foreach (GoalSection goal in instructions.Goals)
+                    {
+                        Assert.NotEmpty(goal.Steps);
+                        Assert.NotEmpty(goal.Tips);
+                        IEnumerable<string> lines = goal.Steps.Cast<Instruction>().Concat(goal.Tips.Cast<Instruction>())
+                            .Select(line => line.Description).Concat(new[] { goal.Heading, goal.Goal });
+                        foreach (string line in lines)
+                        {
+                            Assert.DoesNotContain("NOT FOUND", line);
+                            Assert.DoesNotContain("UNDEFINED PARAMETER", line);
+                            Assert.DoesNotContain("ERROR", line);
+                        }
+                    }
+                }
+            }
         }
     }
 }
