@@ -19,21 +19,23 @@ namespace NetworkPlanner.WindowsApplication
 			ForeColor = NetworkPlannerApplication.BodyColor;
 			Font = NetworkPlannerApplication.BodyFont;
 			FormBorderStyle = FormBorderStyle.FixedDialog;
-			StartPosition = FormStartPosition.CenterParent;
+			StartPosition = FormStartPosition.CenterScreen;
 			MaximizeBox = false;
 			MinimizeBox = false;
 			ShowInTaskbar = false;
 
+			int textWidth = FormUtils.StringIsEmpty(text) ? 0 : TextWidth;
+			int imageWidth = (image == null) ? 0 : image.Width + 12;
+			int width = Math.Max(imageWidth + textWidth, TextWidth);
+
 			Heading1Label headlineLabel = new Heading1Label();
 			headlineLabel.Font = NetworkPlannerApplication.Heading1Font;
 			headlineLabel.Text = headline;
-			headlineLabel.Location = new Point(12, 12);
-			headlineLabel.Width = TextWidth + (image == null ? 0 : image.Width + 12);
+			headlineLabel.Bounds = new Rectangle(12, 12, width, 0);
 			Controls.Add(headlineLabel);
 			FormUtils.SizeHeightToText(headlineLabel);
 
 			int top = headlineLabel.Bottom + 8;
-			int textLeft = 12;
 			int bottom = top;
 			if (image != null)
 			{
@@ -41,23 +43,24 @@ namespace NetworkPlanner.WindowsApplication
 				picture.Image = image;
 				picture.Bounds = new Rectangle(new Point(12, top), image.Size);
 				Controls.Add(picture);
-				textLeft = picture.Right + 12;
 				bottom = picture.Bottom;
 			}
-
-			Label textLabel = new Label();
-			textLabel.Text = text;
-			textLabel.Bounds = new Rectangle(textLeft, top, TextWidth, 0);
-			Controls.Add(textLabel);
-			FormUtils.SizeHeightToText(textLabel);
-			bottom = Math.Max(bottom, textLabel.Bottom) + 12;
+			if (textWidth > 0)
+			{
+				Label textLabel = new Label();
+				textLabel.Text = text;
+				textLabel.Bounds = new Rectangle(12 + imageWidth, top, textWidth, 0);
+				Controls.Add(textLabel);
+				FormUtils.SizeHeightToText(textLabel);
+				bottom = Math.Max(bottom, textLabel.Bottom);
+			}
 
 			Button okButton = new Button();
 			okButton.Text = NetworkPlannerApplication.GetResourceString("ok");
 			okButton.DialogResult = DialogResult.OK;
 			okButton.BackColor = SystemColors.Control;
 			okButton.ForeColor = NetworkPlannerApplication.ControlColor;
-			okButton.Location = new Point(textLeft + TextWidth - okButton.Width, bottom);
+			okButton.Location = new Point(12 + width - okButton.Width, bottom + 12);
 			Controls.Add(okButton);
 			AcceptButton = okButton;
 			CancelButton = okButton;
