@@ -10,7 +10,7 @@ namespace NetworkPlanner.BusinessLogic
     {
         /// <summary>
         /// Columns are desktop plain, desktop ICS, notebook plain and notebook ICS. The null row
-        /// has no product mapped to it.
+        /// is the built-in phone-line adapter, which has no picture of its own.
         /// </summary>
         private static string[,] nicTable = new string[,]
         {
@@ -65,6 +65,10 @@ namespace NetworkPlanner.BusinessLogic
 
                 case ProductType.NicHpnaUsb:
                     row = 5;
+                    break;
+
+                case ProductType.NicHpnaBuiltIn:
+                    row = 6;
                     break;
 
                 case ProductType.NicPlcUsb:
