@@ -9,31 +9,53 @@ namespace NetworkPlanner.BusinessLogic
 	class DiagramCoordinates
 	{
 		/// <summary>
-		/// All fields are static and have no assignments here, so unset Points are (0,0) and the
-		/// arrays and NIC entries are null.
+		/// All fields are static. The values fit a 626x200 diagram: the Internet outside on the
+		/// left, then three room columns (x 70-287, 293-453, 459-623) that the backgrounds join
+		/// into one, two or three rooms. The modem, gateway, bridge and hub stand in the top of
+		/// the first column, the computers below with their adapters on the left, wiring runs
+		/// along the floor at y 139, and the names and descriptions are written underneath.
 		/// </summary>
-		static int meridian;
-		static Point modem;
-		static Point gateway;
-		static Point gatewayWave;
-		static Point gatewayCallout;
-		static Point bridge;
-		static Point bridgeWave;
-		static Point bridgeCallout;
-		static Point bridgeJumper;
-		static Point bridgeJack;
-		static Point primaryHub;
-		static Point primaryHubCallout;
-		static Point primaryHubJack;
-		static Point secondaryHub;
-		static Point secondaryHubCallout;
-		static Point earth;
-		static Rectangle earthTextArea;
-		static Rectangle modemTextArea;
-		static NicCoordinates icsNicRight;
-		static NicCoordinates icsNic3;
-		static ComputerCoordinates[] computerCoordinates;
-		static RoomCoordinates[] roomCoordinates;
+		static int meridian = 313;
+		static Point modem = new Point(78, 42);
+		static Point gateway = new Point(130, 42);
+		static Point gatewayWave = new Point(172, 34);
+		static Point gatewayCallout = new Point(130, 25);
+		static Point bridge = new Point(196, 42);
+		static Point bridgeWave = new Point(232, 34);
+		static Point bridgeCallout = new Point(196, 25);
+		static Point bridgeJumper = new Point(210, 62);
+		static Point bridgeJack = new Point(207, 70);
+		static Point primaryHub = new Point(130, 44);
+		static Point primaryHubCallout = new Point(130, 25);
+		static Point primaryHubJack = new Point(174, 46);
+		static Point secondaryHub = new Point(430, 60);
+		static Point secondaryHubCallout = new Point(445, 42);
+		static Point earth = new Point(6, 30);
+		static Rectangle earthTextArea = new Rectangle(2, 72, 66, 14);
+		static Rectangle modemTextArea = new Rectangle(74, 64, 60, 14);
+		static NicCoordinates icsNicRight = new NicCoordinates(new Point(202, 104), new Point(206, 126),
+			new Point(224, 103), new Point(202, 103), new Point(204, 86));
+		static NicCoordinates icsNic3 = new NicCoordinates(new Point(100, 104), new Point(104, 126),
+			new Point(78, 103), new Point(100, 103), new Point(102, 86));
+		// The first computer's jack is the wall jack by the wall of its room, through which the
+		// wiring leads to the other rooms; its own adapters use IcsNicRight and IcsNic3.
+		static ComputerCoordinates[] computerCoordinates = new ComputerCoordinates[]
+		{
+			new ComputerCoordinates(new Point(150, 84), new Point(166, 66), new Rectangle(76, 146, 205, 14), new Rectangle(76, 160, 205, 36),
+				new NicCoordinates(new Point(124, 104), new Point(262, 126), new Point(106, 103), new Point(124, 103), new Point(126, 86))),
+			new ComputerCoordinates(new Point(370, 84), new Point(386, 66), new Rectangle(299, 146, 148, 14), new Rectangle(299, 160, 148, 36),
+				new NicCoordinates(new Point(344, 104), new Point(348, 126), new Point(326, 103), new Point(344, 103), new Point(346, 86))),
+			new ComputerCoordinates(new Point(536, 84), new Point(552, 66), new Rectangle(465, 146, 152, 14), new Rectangle(465, 160, 152, 36),
+				new NicCoordinates(new Point(510, 104), new Point(514, 126), new Point(492, 103), new Point(510, 103), new Point(512, 86)))
+		};
+		// The first room's wiring point starts the floor wiring; the others are where the jumper
+		// from the wall jack to the adapter of the computer in that column goes.
+		static RoomCoordinates[] roomCoordinates = new RoomCoordinates[]
+		{
+			new RoomCoordinates(new Rectangle(76, 6, 205, 14), new Point(130, 139)),
+			new RoomCoordinates(new Rectangle(299, 6, 148, 14), new Point(351, 118)),
+			new RoomCoordinates(new Rectangle(465, 6, 152, 14), new Point(517, 118))
+		};
 
 		/// <summary>
 		/// Coordinates of meridian
