@@ -12,7 +12,7 @@ namespace NetworkPlanner.Tests
         static Solution Household(params int[] rooms)
         {
             Solution solution = new Solution();
-            solution.ProductInfoConfigFilePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TestProductInfo.xml");
+            solution.ProductInfoConfigFilePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ProductInfo_Config.xml");
             solution.NumberComputers = rooms.Length;
             for (int i = 0; i < rooms.Length; i++)
             {
