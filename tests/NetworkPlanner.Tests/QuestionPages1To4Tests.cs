@@ -33,8 +33,6 @@ namespace NetworkPlanner.Tests
         static NetworkPlannerForm StartWithThreeComputers(params string[] names)
         {
             NetworkPlannerForm form = Ui.Start();
-            // A fresh program has no answers yet; Initialize leaves this flag from an earlier test.
-            NetworkPlannerApplication.DataEntered = false;
             Next(form);
             Field<RadioButton>(Shown(form), "ThreeComputersRadioButton").Checked = true;
             Next(form);

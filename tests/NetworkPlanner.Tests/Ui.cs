@@ -43,6 +43,8 @@ namespace NetworkPlanner.Tests
         {
             foreach (Form open in new List<Form>(OpenForms())) open.Dispose();
             NetworkPlannerApplication.Initialize();
+            // A fresh program has no answers yet; Initialize leaves this flag from an earlier test.
+            NetworkPlannerApplication.DataEntered = false;
             NetworkPlannerForm form = NetworkPlannerApplication.MainForm;
             form.Show();
             Application.DoEvents();
