@@ -8,10 +8,10 @@ namespace NetworkPlanner.WindowsApplication {
         /// labels.
         /// </summary>
         public static readonly Size AccentRuleSize = new Size(0, 5);
-        public static readonly Size DiagramScreenSize = new Size(626, 200);
-        public static readonly Point FullPanelLocation = new Point(0, 0);
-        public static readonly Size FullPanelSize = new Size(650, 480);
-        public static readonly Size HelpTopicsSize = new Size(0, 35);
+        public static readonly Size DiagramScreenSize = new Size(392, 125);
+        public static readonly Point FullPanelLocation = new Point(0, 60);
+        public static readonly Size FullPanelSize = new Size(800, 440);
+        public static readonly Size HelpTopicsSize = new Size(200, 440);
 
         /// <summary>
         /// The private constructor keeps the class from being instantiated; it holds only static

@@ -37,6 +37,7 @@ namespace NetworkPlanner.WindowsApplication
 			diagram = new PictureBox();
 			diagram.Location = new Point(8,8);
 			diagram.Size = NetworkPlannerMetrics.DiagramScreenSize;
+			diagram.SizeMode = PictureBoxSizeMode.Zoom;
 			diagram.Visible = true;
 
 			shoppingListControl = new ShoppingListUserControl();
