@@ -627,7 +627,10 @@ namespace NetworkPlanner.WindowsApplication
                     height1 = heightSize.Height;
                 }
 
-                int stepNumber = drawState.nSteps + 1;
+                // On a new page the numbering goes on from the top-level steps already drawn.
+                int stepNumber = 1;
+                for (int i=0; i<drawState.nSteps; i++)
+                    if (((Instruction) goal.Steps[i]).Level == 0) stepNumber++;
                 for (int i=drawState.nSteps; i<goal.Steps.Count; i++)
                 {
                     Instruction step = (Instruction) goal.Steps[i];

@@ -96,10 +96,9 @@ namespace NetworkPlanner.WindowsApplication
 
 			y = textRect.Top;
 
-			// Only a fresh run starts with nextGoalIndex at 0, so the preamble prints once, on the
-			// first page. A later page that resumes the first goal still has index 0 and would
-			// repeat it.
-			if (nextGoalIndex == 0)
+			// The preamble prints once, on the first page: a later page that resumes the first goal
+			// still has index 0, but its goal state is no longer empty.
+			if (nextGoalIndex == 0 && goalState.IsEmpty())
 				y += DrawPreamble(g, font, brush, textRect, new StringFormat(), 4.0F);
 
 			while (nextGoalIndex < instructions.Goals.Count)

@@ -60,6 +60,43 @@ namespace NetworkPlanner.Tests
             return Application.OpenForms.OfType<InstructionsForm>().Single();
         }
 
+        // Draws the pages, 100 units an inch, onto white bitmaps as PreviewPrintController does, until the
+        // document has no more (Mono's PrintDocument.Print wants an installed printer, even for a preview).
+        static List<Bitmap> Print(Action<PrintPageEventArgs> printPage, int width, int height)
+        {
+            List<Bitmap> pages = new List<Bitmap>();
+            PrintPageEventArgs e;
+            do
+            {
+                Bitmap page = new Bitmap(width, height);
+                page.SetResolution(100, 100);
+                Graphics graphics = Graphics.FromImage(page);
+                graphics.Clear(Color.White);
+                e = new PrintPageEventArgs(graphics, new Rectangle(100, 100, width - 200, height - 200),
+                    new Rectangle(0, 0, width, height), new PageSettings());
+                printPage(e);
+                pages.Add(page);
+                Assert.True(pages.Count < 40);
+            } while (e.HasMorePages);
+            return pages;
+        }
+
+        static bool Inked(Bitmap page, Rectangle area)
+        {
+            for (int x = area.Left; x < area.Right; x++)
+                for (int y = area.Top; y < area.Bottom; y++)
+                    if (page.GetPixel(x, y).ToArgb() != Color.White.ToArgb()) return true;
+            return false;
+        }
+
+        static bool Same(Bitmap a, Bitmap b, Rectangle area)
+        {
+            for (int x = area.Left; x < area.Right; x++)
+                for (int y = area.Top; y < area.Bottom; y++)
+                    if (a.GetPixel(x, y) != b.GetPixel(x, y)) return false;
+            return true;
+        }
+
         [Fact]
         public void SolutionsPageOffersTheGeneratedConfigurationsAndTheirHelp()
         {
@@ -138,6 +175,61 @@ namespace NetworkPlanner.Tests
 
                 Ui.Click(Find<Button>(window, "CloseButton"));
                 Assert.True(window.IsDisposed);
+            });
+        }
+
+        [Fact]
+        public void PlanPrintsOnOnePageAndInstructionsOnSeveralWithoutRepeats()
+        {
+            Ui.Run(() =>
+            {
+                NetworkPlannerForm form = Start();
+                SolutionsDetailPage page = Choose(form, 1);
+                MethodInfo printPlan = typeof(SolutionsDetailPage).GetMethod("PrintDocumentOnPrintPage", BindingFlags.NonPublic | BindingFlags.Instance);
+
+                // Landscape letter: the diagram on the left half, the shopping list on the right.
+                List<Bitmap> plan = Print(e => printPlan.Invoke(page, new object[] { null, e }), 1100, 850);
+                Assert.Single(plan);
+                Assert.True(Inked(plan[0], new Rectangle(100, 200, 450, 550)));
+                Assert.True(Inked(plan[0], new Rectangle(600, 200, 400, 550)));
+
+                InstructionsForm window = OpenInstructions(form);
+                Type type = typeof(InstructionsForm).Assembly.GetType("NetworkPlanner.WindowsApplication.InstructionsPrintDocument");
+                PrintDocument document = (PrintDocument)Activator.CreateInstance(type, window, Field<InstructionList>(window, "instructions"));
+                MethodInfo printPage = typeof(PrintDocument).GetMethod("OnPrintPage", BindingFlags.NonPublic | BindingFlags.Instance);
+
+                // Short pages, so that the first goal runs on from the first page to the second: the second
+                // page goes on with it instead of printing the preamble again.
+                List<Bitmap> pages = Print(e => printPage.Invoke(document, new object[] { e }), 850, 500);
+                Rectangle top = new Rectangle(100, 175, 650, 30);
+                Assert.True(pages.Count > 3);
+                Assert.All(pages, p => Assert.True(Inked(p, top)));
+                Assert.False(Same(pages[0], pages[1], top));
+                window.Close();
+            });
+        }
+
+        [Fact]
+        public void StepsKeepTheirNumbersOnTheNextPage()
+        {
+            Ui.Run(() =>
+            {
+                Ui.Start();
+                InstructionsForm window = new InstructionsForm("", new InstructionList());
+                // Draws the last step of a goal, as a new page that resumes the goal does.
+                Bitmap Resume(params Instruction[] steps)
+                {
+                    GoalSection goal = new GoalSection("", "");
+                    foreach (Instruction step in steps) goal.AddStep(step);
+                    GoalDrawState state = new GoalDrawState { bHead = true, bGoal = true, nSteps = steps.Length - 1 };
+                    Bitmap page = new Bitmap(400, 60);
+                    window.DrawGoalSection(goal, 1, 0, 0, 400, 60, state, Graphics.FromImage(page), NetworkPlannerApplication.BodyFont, Brushes.Black);
+                    return page;
+                }
+
+                Assert.True(Same(Resume(new Instruction("A", 0), new Instruction("a", 1), new Instruction("B", 0)),
+                    Resume(new Instruction("A", 0), new Instruction("B", 0)), new Rectangle(0, 0, 400, 60)));
+                window.Dispose();
             });
         }
     }
