@@ -1,4 +1,3 @@
-using System.Reflection;
 using System.Windows.Forms;
 using NetworkPlanner.BusinessLogic;
 using NetworkPlanner.WindowsApplication;
@@ -9,11 +8,6 @@ namespace NetworkPlanner.Tests
 {
     public class QuestionPages1To4Tests
     {
-        static T Field<T>(object page, string name)
-        {
-            return (T)page.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(page);
-        }
-
         static object Shown(NetworkPlannerForm form)
         {
             return form.QuestionPanel.Controls[0];
@@ -34,7 +28,7 @@ namespace NetworkPlanner.Tests
         {
             NetworkPlannerForm form = Ui.Start();
             Next(form);
-            Field<RadioButton>(Shown(form), "ThreeComputersRadioButton").Checked = true;
+            Ui.Field<RadioButton>(Shown(form), "ThreeComputersRadioButton").Checked = true;
             Next(form);
             if (names.Length == 0) return form;
             SetNames(Shown(form), names);
@@ -44,7 +38,7 @@ namespace NetworkPlanner.Tests
 
         static void SetNames(object page, params string[] names)
         {
-            for (int i = 0; i < 3; i++) Field<TextBox>(page, "Computer" + (i + 1) + "Name").Text = names[i];
+            for (int i = 0; i < 3; i++) Ui.Field<TextBox>(page, "Computer" + (i + 1) + "Name").Text = names[i];
         }
 
         [Fact]
@@ -58,9 +52,9 @@ namespace NetworkPlanner.Tests
                 Ui.Click(form.WizardBackButton);
                 Ui.Click(form.WizardBackButton);
                 NumComputersPage page = (NumComputersPage)Shown(form);
-                Assert.True(Field<RadioButton>(page, "ThreeComputersRadioButton").Checked);
+                Assert.True(Ui.Field<RadioButton>(page, "ThreeComputersRadioButton").Checked);
                 Assert.Equal(Help.getHelpTopic("0301").Title, form.HelpTopicsControl.Controls[0].Text);
-                Field<RadioButton>(page, "TwoComputersRadioButton").Checked = true;
+                Ui.Field<RadioButton>(page, "TwoComputersRadioButton").Checked = true;
 
                 Assert.Equal(new[] { Text("changednumberhead"), Text("changednumberdesc") }, Ui.Dialogs(() => Next(form)));
                 Assert.Same(page, Shown(form));
@@ -68,7 +62,7 @@ namespace NetworkPlanner.Tests
 
                 Assert.Empty(Ui.Dialogs(() => Next(form)));
                 Assert.Equal(2, NetworkPlannerApplication.Solution.NumberComputers);
-                Assert.False(Field<Panel>(Shown(form), "Computer3Panel").Visible);
+                Assert.False(Ui.Field<Panel>(Shown(form), "Computer3Panel").Visible);
             });
         }
 
@@ -79,10 +73,10 @@ namespace NetworkPlanner.Tests
             {
                 NetworkPlannerForm form = StartWithThreeComputers();
                 NameComputersPage page = (NameComputersPage)Shown(form);
-                Assert.Equal(Text("enternamehere"), Field<TextBox>(page, "Computer1Name").Text);
+                Assert.Equal(Text("enternamehere"), Ui.Field<TextBox>(page, "Computer1Name").Text);
                 SetNames(page, "Den PC", " Office PC ", "Notebook");
-                Field<ComboBox>(page, "Computer3Type").Text = Text("notebook");
-                Field<CheckBox>(page, "Computer3PlanToBuy").Checked = true;
+                Ui.Field<ComboBox>(page, "Computer3Type").Text = Text("notebook");
+                Ui.Field<CheckBox>(page, "Computer3PlanToBuy").Checked = true;
                 Next(form);
 
                 Solution solution = NetworkPlannerApplication.Solution;
@@ -93,9 +87,9 @@ namespace NetworkPlanner.Tests
                 Assert.True(NetworkPlannerApplication.DataEntered);
 
                 Ui.Click(form.WizardBackButton);
-                Assert.Equal("Den PC", Field<TextBox>(page, "Computer1Name").Text);
-                Assert.Equal(Text("notebook"), Field<ComboBox>(page, "Computer3Type").Text);
-                Assert.True(Field<CheckBox>(page, "Computer3PlanToBuy").Checked);
+                Assert.Equal("Den PC", Ui.Field<TextBox>(page, "Computer1Name").Text);
+                Assert.Equal(Text("notebook"), Ui.Field<ComboBox>(page, "Computer3Type").Text);
+                Assert.True(Ui.Field<CheckBox>(page, "Computer3PlanToBuy").Checked);
             });
         }
 
@@ -109,7 +103,7 @@ namespace NetworkPlanner.Tests
                 SetNames(page, "Den PC", "Office PC", "  ");
                 Assert.Equal(new[] { Text("nonameheadline"), Text("nonamedescription") }, Ui.Dialogs(() => Next(form)));
 
-                Field<TextBox>(page, "Computer3Name").Text = "Den PC";
+                Ui.Field<TextBox>(page, "Computer3Name").Text = "Den PC";
                 Assert.Equal(new[] { Text("duplicatenameheadline"), Text("duplicatenamedescription") }, Ui.Dialogs(() => Next(form)));
 
                 Assert.Same(page, Shown(form));
@@ -124,12 +118,12 @@ namespace NetworkPlanner.Tests
             {
                 NetworkPlannerForm form = StartWithThreeComputers("Den PC", "Office PC", "Notebook");
                 RoomLocationPage page = (RoomLocationPage)Shown(form);
-                Assert.Equal("Den PC:", Field<Label>(page, "Computer1Name").Text);
-                Field<ComboBox>(page, "Computer1Location").SelectedItem = Text("den");
+                Assert.Equal("Den PC:", Ui.Field<Label>(page, "Computer1Name").Text);
+                Ui.Field<ComboBox>(page, "Computer1Location").SelectedItem = Text("den");
                 for (int i = 2; i <= 3; i++)
                 {
-                    Field<ComboBox>(page, "Computer" + i + "Location").SelectedItem = Text("other");
-                    Field<TextBox>(page, "Computer" + i + "Other").Text = "Study ";
+                    Ui.Field<ComboBox>(page, "Computer" + i + "Location").SelectedItem = Text("other");
+                    Ui.Field<TextBox>(page, "Computer" + i + "Other").Text = "Study ";
                 }
                 Next(form);
 
@@ -141,10 +135,10 @@ namespace NetworkPlanner.Tests
                 Assert.Equal("Study", solution.GetRoom(2).Name);
 
                 Ui.Click(form.WizardBackButton);
-                Assert.Equal(Text("den"), Field<ComboBox>(page, "Computer1Location").Text);
-                Assert.Equal(Text("other"), Field<ComboBox>(page, "Computer3Location").Text);
-                Assert.True(Field<TextBox>(page, "Computer3Other").Visible);
-                Assert.Equal("Study", Field<TextBox>(page, "Computer3Other").Text);
+                Assert.Equal(Text("den"), Ui.Field<ComboBox>(page, "Computer1Location").Text);
+                Assert.Equal(Text("other"), Ui.Field<ComboBox>(page, "Computer3Location").Text);
+                Assert.True(Ui.Field<TextBox>(page, "Computer3Other").Visible);
+                Assert.Equal("Study", Ui.Field<TextBox>(page, "Computer3Other").Text);
             });
         }
 
@@ -155,12 +149,12 @@ namespace NetworkPlanner.Tests
             {
                 NetworkPlannerForm form = StartWithThreeComputers("Den PC", "Office PC", "Attic PC");
                 RoomLocationPage page = (RoomLocationPage)Shown(form);
-                Field<ComboBox>(page, "Computer1Location").SelectedItem = Text("den");
-                Field<ComboBox>(page, "Computer3Location").SelectedItem = Text("other");
+                Ui.Field<ComboBox>(page, "Computer1Location").SelectedItem = Text("den");
+                Ui.Field<ComboBox>(page, "Computer3Location").SelectedItem = Text("other");
                 string message = string.Format(Text("emptyroomdescription"), "Office PC");
                 Assert.Equal(new[] { Text("emptyroomheadline"), message }, Ui.Dialogs(() => Next(form)));
 
-                Field<ComboBox>(page, "Computer2Location").SelectedItem = Text("kitchen");
+                Ui.Field<ComboBox>(page, "Computer2Location").SelectedItem = Text("kitchen");
                 message = string.Format(Text("emptyroomdescription"), "Attic PC");
                 Assert.Equal(new[] { Text("emptyroomheadline"), message }, Ui.Dialogs(() => Next(form)));
                 Assert.Same(page, Shown(form));
@@ -176,26 +170,26 @@ namespace NetworkPlanner.Tests
                 NetworkPlannerForm form = StartWithThreeComputers();
                 NameComputersPage names = (NameComputersPage)Shown(form);
                 SetNames(names, "Den PC", "Office PC", "New PC");
-                Field<CheckBox>(names, "Computer3PlanToBuy").Checked = true;
+                Ui.Field<CheckBox>(names, "Computer3PlanToBuy").Checked = true;
                 Next(form);
                 RoomLocationPage rooms = (RoomLocationPage)Shown(form);
-                for (int i = 1; i <= 3; i++) Field<ComboBox>(rooms, "Computer" + i + "Location").SelectedItem = Text("den");
+                for (int i = 1; i <= 3; i++) Ui.Field<ComboBox>(rooms, "Computer" + i + "Location").SelectedItem = Text("den");
                 Next(form);
 
                 OSPage page = (OSPage)Shown(form);
                 Assert.Equal(Help.getHelpTopic("0601").Title, form.HelpTopicsControl.Controls[0].Text);
-                Assert.False(Field<ComboBox>(page, "Computer3OS").Visible);
-                LinkLabel upgrade = Field<LinkLabel>(page, "Computer3XP");
+                Assert.False(Ui.Field<ComboBox>(page, "Computer3OS").Visible);
+                LinkLabel upgrade = Ui.Field<LinkLabel>(page, "Computer3XP");
                 Assert.True(upgrade.Visible);
                 HelpTopic topic = Help.getHelpTopic("1401");
                 Assert.Equal(new[] { topic.Title, topic.Text }, Ui.Dialogs(() => Ui.Click(upgrade)));
 
-                Field<ComboBox>(page, "Computer2OS").SelectedIndex = 1;
+                Ui.Field<ComboBox>(page, "Computer2OS").SelectedIndex = 1;
                 Next(form);
                 Assert.Equal(OSType.Win2K, NetworkPlannerApplication.Solution.GetComputer(2).OS);
 
                 Ui.Click(form.WizardBackButton);
-                Assert.Equal(Text("win2k"), Field<ComboBox>(page, "Computer2OS").Text);
+                Assert.Equal(Text("win2k"), Ui.Field<ComboBox>(page, "Computer2OS").Text);
             });
         }
     }

@@ -32,11 +32,6 @@ namespace NetworkPlanner.Tests
             return NetworkPlannerApplication.Solution.GetComputer(id);
         }
 
-        static T Find<T>(NetworkPlannerForm form, string name) where T : Control
-        {
-            return (T)form.QuestionPanel.Controls[0].Controls.Find(name, true)[0];
-        }
-
         static void Next(NetworkPlannerForm form, Type expected)
         {
             Ui.Click(form.WizardNextButton);
@@ -58,8 +53,8 @@ namespace NetworkPlanner.Tests
                 PC(1).NIC = NICType.Ethernet;
                 PC(2).AlreadyOwn = false;
                 form.CurrentPageIndex = 5;
-                Assert.False(Find<ComboBox>(form, "Computer2Connection").Visible);
-                Assert.True(Find<Label>(form, "Note2").Visible);
+                Assert.False(Ui.Find<ComboBox>(form.QuestionPanel.Controls[0], "Computer2Connection").Visible);
+                Assert.True(Ui.Find<Label>(form.QuestionPanel.Controls[0], "Note2").Visible);
 
                 List<string> dialog = Ui.Dialogs(() => Ui.Click(form.WizardNextButton));
                 Assert.Equal(new[] { NetworkPlannerApplication.GetResourceString("noethernetheadline"),
@@ -67,7 +62,7 @@ namespace NetworkPlanner.Tests
                 Assert.IsType<InternetConnectionPage>(form.QuestionPanel.Controls[0]);
 
                 // A broadband Ethernet modem takes the adapter; no USB modem, so the modem question is skipped.
-                Find<ComboBox>(form, "Computer1Connection").SelectedIndex = 1;
+                Ui.Find<ComboBox>(form.QuestionPanel.Controls[0], "Computer1Connection").SelectedIndex = 1;
                 Next(form, typeof(WirelessPage));
                 Assert.Equal(ModemType.BroadBandEthernet, PC(1).Modem);
                 Assert.Equal(NICType.None, PC(1).NIC);
@@ -83,13 +78,13 @@ namespace NetworkPlanner.Tests
                 NetworkPlannerForm form = Start("Den", "Den", "Den");
                 PC(3).Modem = ModemType.Dialup;
                 form.CurrentPageIndex = 5;
-                Find<ComboBox>(form, "Computer1Connection").SelectedIndex = 2;
+                Ui.Find<ComboBox>(form.QuestionPanel.Controls[0], "Computer1Connection").SelectedIndex = 2;
                 Next(form, typeof(EthernetModemPage));
-                Assert.True(Find<ComboBox>(form, "Computer1Ethernet").Visible);
-                Assert.False(Find<ComboBox>(form, "Computer2Ethernet").Visible);
-                Assert.Equal(NetworkPlannerApplication.GetResourceString("dialup"), Find<Label>(form, "Note3").Text);
+                Assert.True(Ui.Find<ComboBox>(form.QuestionPanel.Controls[0], "Computer1Ethernet").Visible);
+                Assert.False(Ui.Find<ComboBox>(form.QuestionPanel.Controls[0], "Computer2Ethernet").Visible);
+                Assert.Equal(NetworkPlannerApplication.GetResourceString("dialup"), Ui.Find<Label>(form.QuestionPanel.Controls[0], "Note3").Text);
 
-                Find<ComboBox>(form, "Computer1Ethernet").SelectedIndex = 1;
+                Ui.Find<ComboBox>(form.QuestionPanel.Controls[0], "Computer1Ethernet").SelectedIndex = 1;
                 Next(form, typeof(WirelessPage));
                 Assert.Equal(ModemType.BroadBandUSB, PC(1).Modem);
                 Assert.False(PC(1).UsbEthernetModem);
@@ -126,7 +121,7 @@ namespace NetworkPlanner.Tests
                 NetworkPlannerForm form = Start("Den", "Office", "Office");
                 form.CurrentPageIndex = 7;
                 Next(form, typeof(WirelessDistancePage));
-                Find<ComboBox>(form, "Between1and3ComboBox").SelectedIndex = 1;
+                Ui.Find<ComboBox>(form.QuestionPanel.Controls[0], "Between1and3ComboBox").SelectedIndex = 1;
                 Next(form, typeof(WirelessFailurePage));
                 Assert.False(NetworkPlannerApplication.Solution.WirelessSuitable);
                 Back(form, typeof(WirelessPage));
@@ -143,13 +138,13 @@ namespace NetworkPlanner.Tests
             {
                 NetworkPlannerForm form = Start("Den", "Office");
                 form.CurrentPageIndex = 7;
-                Find<RadioButton>(form, "NoRadioButton").Checked = true;
+                Ui.Find<RadioButton>(form.QuestionPanel.Controls[0], "NoRadioButton").Checked = true;
                 Next(form, typeof(EthernetJacksPage));
                 Assert.False(NetworkPlannerApplication.Solution.WirelessSuitable);
-                Find<RadioButton>(form, "YesRadioButton").Checked = true;
+                Ui.Find<RadioButton>(form.QuestionPanel.Controls[0], "YesRadioButton").Checked = true;
                 Next(form, typeof(PhoneJacksPage));
                 Assert.True(NetworkPlannerApplication.Solution.EthernetSuitable);
-                Find<RadioButton>(form, "YesRadioButton").Checked = true;
+                Ui.Find<RadioButton>(form.QuestionPanel.Controls[0], "YesRadioButton").Checked = true;
                 Next(form, typeof(USBPortsPage));
                 Assert.True(NetworkPlannerApplication.Solution.HPNAPossible);
             });
@@ -162,7 +157,7 @@ namespace NetworkPlanner.Tests
             {
                 NetworkPlannerForm form = Start("Den", "Den");
                 form.CurrentPageIndex = 7;
-                Find<RadioButton>(form, "NoRadioButton").Checked = true;
+                Ui.Find<RadioButton>(form.QuestionPanel.Controls[0], "NoRadioButton").Checked = true;
                 Next(form, typeof(USBPortsPage));
                 Back(form, typeof(WirelessPage));
             });
@@ -178,10 +173,10 @@ namespace NetworkPlanner.Tests
                 PC(3).AlreadyOwn = false;
                 for (int i = 1; i <= 3; i++) PC(i).Modem = ModemType.BroadBandEthernet;
                 form.CurrentPageIndex = 10;
-                Assert.False(Find<ComboBox>(form, "Computer2Usb").Visible);
-                Assert.Equal(NetworkPlannerApplication.GetResourceString("newcomputerusb"), Find<Label>(form, "label3").Text);
+                Assert.False(Ui.Find<ComboBox>(form.QuestionPanel.Controls[0], "Computer2Usb").Visible);
+                Assert.Equal(NetworkPlannerApplication.GetResourceString("newcomputerusb"), Ui.Find<Label>(form.QuestionPanel.Controls[0], "label3").Text);
 
-                Find<ComboBox>(form, "Computer1Usb").SelectedIndex = 1;
+                Ui.Find<ComboBox>(form.QuestionPanel.Controls[0], "Computer1Usb").SelectedIndex = 1;
                 Next(form, typeof(SolutionsPage));
                 Assert.False(PC(1).USBPort);
             });
@@ -198,10 +193,10 @@ namespace NetworkPlanner.Tests
                 PC(2).Modem = ModemType.BroadBandEthernet;
                 form.CurrentPageIndex = 9;
                 Next(form, typeof(ExistingNicsPage));
-                Assert.False(Find<ComboBox>(form, "Computer2Nic").Visible);
-                Assert.Equal(NetworkPlannerApplication.GetResourceString("existingmodemnic"), Find<Label>(form, "label2").Text);
+                Assert.False(Ui.Find<ComboBox>(form.QuestionPanel.Controls[0], "Computer2Nic").Visible);
+                Assert.Equal(NetworkPlannerApplication.GetResourceString("existingmodemnic"), Ui.Find<Label>(form.QuestionPanel.Controls[0], "label2").Text);
 
-                Find<ComboBox>(form, "Computer1Nic").SelectedIndex = 4;
+                Ui.Find<ComboBox>(form.QuestionPanel.Controls[0], "Computer1Nic").SelectedIndex = 4;
                 Next(form, typeof(SolutionsPage));
                 Assert.Equal(NICType.WirelessBuiltin, PC(1).NIC);
             });

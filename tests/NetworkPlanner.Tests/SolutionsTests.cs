@@ -36,27 +36,17 @@ namespace NetworkPlanner.Tests
             return form;
         }
 
-        static T Find<T>(Control parent, string name) where T : Control
-        {
-            return (T)parent.Controls.Find(name, true)[0];
-        }
-
-        static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-        }
-
         // Chooses a configuration on the Solutions page and goes on to its detail page.
         static SolutionsDetailPage Choose(NetworkPlannerForm form, int choice)
         {
-            Find<RadioButton>(form, "Solution" + choice).Checked = true;
+            Ui.Find<RadioButton>(form, "Solution" + choice).Checked = true;
             Ui.Click(form.WizardNextButton);
             return (SolutionsDetailPage)form.QuestionPanel.Controls[0];
         }
 
         static InstructionsForm OpenInstructions(NetworkPlannerForm form)
         {
-            Ui.Click(Find<Button>(form, "btnInstructions"));
+            Ui.Click(Ui.Find<Button>(form, "btnInstructions"));
             return Application.OpenForms.OfType<InstructionsForm>().Single();
         }
 
@@ -104,12 +94,12 @@ namespace NetworkPlanner.Tests
             {
                 NetworkPlannerForm form = Start();
                 Options options = NetworkPlannerApplication.Solution.GenerateOptions();
-                Control control = Find<Control>(form, "ChoicePanel").Parent;
+                Control control = Ui.Find<Control>(form, "ChoicePanel").Parent;
 
                 Assert.Equal(3, options.Count);
                 for (int i = 1; i <= 3; i++)
-                    Assert.Equal(((DescProsCons)options.Descriptions[i - 1]).Description, Find<RadioButton>(form, "Solution" + i).Text);
-                Assert.True(control.Top >= Find<Control>(form, "HeaderPicture").Bottom);
+                    Assert.Equal(((DescProsCons)options.Descriptions[i - 1]).Description, Ui.Find<RadioButton>(form, "Solution" + i).Text);
+                Assert.True(control.Top >= Ui.Find<Control>(form, "HeaderPicture").Bottom);
                 HelpTopicsControl help = control.Controls.OfType<HelpTopicsControl>().Single();
                 Assert.True(help.Visible && help.Width > 0);
                 Assert.Equal(options.HelpTopics.Cast<string>().Select(id => NetworkPlanner.WindowsApplication.Help.getHelpTopic(id).Title),
@@ -123,25 +113,25 @@ namespace NetworkPlanner.Tests
             Ui.Run(() =>
             {
                 NetworkPlannerForm form = Start();
-                string chosen = Find<RadioButton>(form, "Solution3").Text;
+                string chosen = Ui.Find<RadioButton>(form, "Solution3").Text;
                 SolutionsDetailPage page = Choose(form, 3);
                 Solution solution = NetworkPlannerApplication.Solution;
                 List<ShoppingItem> items = solution.GenerateShoppingList().ShoppingItems.Cast<ShoppingItem>().ToList();
-                Panel list = Find<Panel>(form, "ShoppingItemsPanel");
+                Panel list = Ui.Find<Panel>(form, "ShoppingItemsPanel");
 
-                Assert.Equal(chosen, Find<Label>(form, "ConfigurationLabel").Text);
+                Assert.Equal(chosen, Ui.Find<Label>(form, "ConfigurationLabel").Text);
                 Assert.All(items, item => Assert.Contains(list.Controls.Cast<Control>(), c => c.Text == item.Description));
                 Assert.True(form.SolutionDetailPanel.Visible && form.PrintButton.Visible && !form.WizardNextButton.Visible);
-                PictureBox diagram = Field<PictureBox>(page, "diagram");
+                PictureBox diagram = Ui.Field<PictureBox>(page, "diagram");
                 Assert.Equal(new Size(626, 200), diagram.Image.Size);
-                Assert.False(diagram.Bounds.IntersectsWith(Field<Control>(page, "shoppingListControl").Bounds));
+                Assert.False(diagram.Bounds.IntersectsWith(Ui.Field<Control>(page, "shoppingListControl").Bounds));
                 HelpTopicLinkLabel link = list.Controls.OfType<HelpTopicLinkLabel>().First();
                 Assert.Equal(new[] { link.Text, NetworkPlanner.WindowsApplication.Help.getHelpTopic(link.ID).Text },
                     Ui.Dialogs(() => Ui.Click(link)));
 
                 // Back keeps the choice and, further back, the answers.
                 Ui.Click(form.WizardBackButton);
-                Assert.True(Find<RadioButton>(form, "Solution3").Checked);
+                Assert.True(Ui.Find<RadioButton>(form, "Solution3").Checked);
                 Assert.False(form.SolutionDetailPanel.Visible);
                 Ui.Click(form.WizardBackButton);
                 Assert.True(form.QuestionPanel.Visible && form.HelpTopicsControl.Visible);
@@ -164,16 +154,16 @@ namespace NetworkPlanner.Tests
                 Choose(form, 1);
                 InstructionsForm window = OpenInstructions(form);
                 Application.DoEvents();
-                Panel panel = Find<Panel>(window, "InstructionsPanel");
-                Label label = Find<Label>(window, "InstructionsLabel");
+                Panel panel = Ui.Find<Panel>(window, "InstructionsPanel");
+                Label label = Ui.Find<Label>(window, "InstructionsLabel");
 
-                Assert.Equal(NetworkPlannerApplication.SelectedConfigurationText, Find<Label>(window, "ConfigurationLabel").Text);
+                Assert.Equal(NetworkPlannerApplication.SelectedConfigurationText, Ui.Find<Label>(window, "ConfigurationLabel").Text);
                 Assert.True(label.Height > 3 * panel.Height);
                 window.GetType().GetMethod("InstructionsForm_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
                     .Invoke(window, new object[] { window, new KeyEventArgs(Keys.End) });
                 Assert.Equal(panel.ClientSize.Height - panel.DisplayRectangle.Height, panel.AutoScrollPosition.Y);
 
-                Ui.Click(Find<Button>(window, "CloseButton"));
+                Ui.Click(Ui.Find<Button>(window, "CloseButton"));
                 Assert.True(window.IsDisposed);
             });
         }
@@ -195,7 +185,7 @@ namespace NetworkPlanner.Tests
 
                 InstructionsForm window = OpenInstructions(form);
                 Type type = typeof(InstructionsForm).Assembly.GetType("NetworkPlanner.WindowsApplication.InstructionsPrintDocument");
-                PrintDocument document = (PrintDocument)Activator.CreateInstance(type, window, Field<InstructionList>(window, "instructions"));
+                PrintDocument document = (PrintDocument)Activator.CreateInstance(type, window, Ui.Field<InstructionList>(window, "instructions"));
                 MethodInfo printPage = typeof(PrintDocument).GetMethod("OnPrintPage", BindingFlags.NonPublic | BindingFlags.Instance);
 
                 // Short pages, so that the first goal runs on from the first page to the second: the second

@@ -56,6 +56,18 @@ namespace NetworkPlanner.Tests
             foreach (Form open in Application.OpenForms) yield return open;
         }
 
+        /// <summary>A private field of a page or control.</summary>
+        public static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        /// <summary>The control of that name inside parent.</summary>
+        public static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true)[0];
+        }
+
         public static void Click(Button button)
         {
             button.PerformClick();
