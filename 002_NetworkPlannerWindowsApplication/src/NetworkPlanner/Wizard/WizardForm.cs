@@ -27,7 +27,6 @@ namespace NetworkPlanner.Wizard
 			get { return wizardNextButton; }
 			set
 			{
-				if (wizardNextButton != null) wizardNextButton.Click -= new EventHandler(NextButton_Click);
 				wizardNextButton = value;
 				wizardNextButton.Click += new EventHandler(NextButton_Click);
 			}
@@ -38,7 +37,6 @@ namespace NetworkPlanner.Wizard
 			get { return wizardBackButton; }
 			set
 			{
-				if (wizardBackButton != null) wizardBackButton.Click -= new EventHandler(BackButton_Click);
 				wizardBackButton = value;
 				wizardBackButton.Click += new EventHandler(BackButton_Click);
 			}
@@ -74,28 +72,32 @@ namespace NetworkPlanner.Wizard
 
 		private void NextButton_Click(object sender, EventArgs e)
 		{
-			WizardButtonClickEventArgs args = new WizardButtonClickEventArgs(currentPageIndex + 1);
-			pages[currentPageIndex].OnWizardNext(args);
-			if (args.Cancel) return;
-
-			int index = args.NextStepIndex;
-			while (index < pages.Count - 1 && pages[index].QuerySkipPage())
-			{
-				index++;
-			}
-			CurrentPageIndex = index;
+			MovePage(1);
 		}
 
 		private void BackButton_Click(object sender, EventArgs e)
 		{
-			WizardButtonClickEventArgs args = new WizardButtonClickEventArgs(currentPageIndex - 1);
-			pages[currentPageIndex].OnWizardBack(args);
+			MovePage(-1);
+		}
+
+		/// <summary>
+		/// Moves one page forward (step 1) or back (step -1): the page may cancel the move or
+		/// choose another target, and pages that ask to be skipped are passed over in the same
+		/// direction.
+		/// </summary>
+		private void MovePage(int step)
+		{
+			WizardButtonClickEventArgs args = new WizardButtonClickEventArgs(currentPageIndex + step);
+			if (step > 0)
+				pages[currentPageIndex].OnWizardNext(args);
+			else
+				pages[currentPageIndex].OnWizardBack(args);
 			if (args.Cancel) return;
 
 			int index = args.NextStepIndex;
-			while (index > 0 && pages[index].QuerySkipPage())
+			while (index + step >= 0 && index + step < pages.Count && pages[index].QuerySkipPage())
 			{
-				index--;
+				index += step;
 			}
 			CurrentPageIndex = index;
 		}
