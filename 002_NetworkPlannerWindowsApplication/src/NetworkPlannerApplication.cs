@@ -170,11 +170,11 @@ namespace NetworkPlanner.WindowsApplication {
 
         // Load a header, topic, or background bitmap. If the file cannot be loaded, a single white pixel is returned.
         public static Bitmap LoadBitmap(string nameExtension) {
-            string imagefileName = GetImageFilePath(nameExtension);
-
             Bitmap bitmap;
             try {
-                bitmap = new Bitmap(imagefileName);
+                // The path is joined inside the try: a banner file name left null by a missing
+                // branding file takes the fallback too.
+                bitmap = new Bitmap(GetImageFilePath(nameExtension));
             } catch (Exception) {
                 // The fallback is a 1x1 white pixel, so callers can always size and draw the
                 // result without a null check.

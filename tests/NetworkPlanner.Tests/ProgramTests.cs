@@ -1,5 +1,6 @@
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using NetworkPlanner.WindowsApplication;
 using Xunit;
 
@@ -57,21 +58,35 @@ namespace NetworkPlanner.Tests
         {
             Ui.Run(() =>
             {
-                NetworkPlannerApplication.Initialize();
-                string folder = NetworkPlannerApplication.ProductFilesDirectory;
+                // The file beside the program, where Initialize looks for it
+                string file = Path.Combine(Path.GetDirectoryName(typeof(NetworkPlannerApplication).Assembly.Location), "Branding_Config.xml");
+                File.Move(file, file + ".away");
                 try
                 {
-                    NetworkPlannerApplication.ProductFilesDirectory = Path.GetTempPath();
-                    string missing = Path.Combine(Path.GetTempPath(), "Branding_Config.xml");
-                    string[] dialog = Ui.Dialogs(NetworkPlannerApplication.LoadBrandingConfig).ToArray();
+                    // The branding a fresh start holds before the file is read
+                    foreach (string field in new[] { "name", "bannerLeftFile", "bannerRightFile" })
+                        Branding(field, null);
+                    Branding("bannerHeight", -1);
+                    NetworkPlannerForm form = null;
+                    string[] dialog = Ui.Dialogs(() => form = Ui.Start()).ToArray();
                     Assert.Equal(NetworkPlannerApplication.GetResourceString("missingfile"), dialog[0]);
-                    Assert.Contains(missing, dialog[1]);
+                    Assert.Contains(file, dialog[1]);
+
+                    // After the warning the main window opens with the defaults.
+                    Ui.Click(form.WizardNextButton);
+                    Assert.IsType<NumComputersPage>(form.QuestionPanel.Controls[0]);
                 }
                 finally
                 {
-                    NetworkPlannerApplication.ProductFilesDirectory = folder;
+                    File.Move(file + ".away", file);
+                    Branding("bannerHeight", -1);
                 }
             });
+        }
+
+        static void Branding(string field, object value)
+        {
+            typeof(NetworkPlannerApplication).GetField(field, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, value);
         }
     }
 }
