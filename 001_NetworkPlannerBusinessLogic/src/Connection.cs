@@ -3,10 +3,7 @@ namespace NetworkPlanner.BusinessLogic {
      * "ProductSetting" or in a ProductValues.xml. */
     public enum Connection {
         None        = 0,
-        /// <summary>
-        /// ICS shares zero with None, so the two cannot be told apart once stored or parsed.
-        /// </summary>
-        ICS         = 0,
+        ICS         = 5,
         Ethernet    = 1,
         Wireless    = 2,
         Powerline   = 3,

@@ -54,9 +54,9 @@ namespace NetworkPlanner.BusinessLogic
 		/// </param>
 		public DescProsCons( DescProsCons existingDPC )
 		{
-			// Copies the lists but not their items; the strings inside are shared. Throws if the
-			// source Description is null.
-			description = String.Copy( existingDPC.Description );
+			// Copies the lists but not their items; the strings inside are shared. A null
+			// Description stays null.
+			description = ( existingDPC.Description == null ) ? null : String.Copy( existingDPC.Description );
 			pros = new ArrayList( existingDPC.Pros );
 			cons = new ArrayList( existingDPC.Cons );
 		}
@@ -91,9 +91,8 @@ namespace NetworkPlanner.BusinessLogic
 		/// </summary>
 		public DescProsCons Append( DescProsCons dpc )
 		{
-			// Throws if dpc.Description is null. An empty description adds nothing, so no stray
-			// leading space is appended.
-			if ( dpc.Description.Length > 0 )
+			// A null or empty description adds nothing, so no stray leading space is appended.
+			if ( dpc.Description != null && dpc.Description.Length > 0 )
 			{
 				// With description "Fast" and dpc "Cheap" the result is "Fast Cheap"; a null own
 				// description gives " Cheap".

@@ -90,6 +90,8 @@ namespace NetworkPlanner.BusinessLogic
                 graphics.DrawString(room2Name, font, brush, DiagramCoordinates.Rooms[1].NameArea);
                 graphics.DrawString(room3Name, font, brush, DiagramCoordinates.Rooms[2].NameArea);
             }
+            font.Dispose();
+            brush.Dispose();
         }
 
         // Draws a computer and connectivity information on the diagram
@@ -101,11 +103,15 @@ namespace NetworkPlanner.BusinessLogic
             Font font = new Font("Verdana", 8);
             SolidBrush brush = new SolidBrush(Color.FromArgb(110,105,93));
             graphics.DrawString(computer.Name, font, brush, DiagramCoordinates.Computers[ndx].NameArea);
+            font.Dispose();
+            brush.Dispose();
 
             // Print connectivity description
             font = new Font("Tahoma", 8);
             brush = new SolidBrush(Color.FromArgb(140, 170, 230));
             graphics.DrawString(connectionText, font, brush, DiagramCoordinates.Computers[ndx].Description);
+            font.Dispose();
+            brush.Dispose();
 
             // Draw Computer with callout
             DrawElement((computer.IsDesktop) ? "desktop" : "notebook", DiagramCoordinates.Computers[ndx].Box);
@@ -218,10 +224,7 @@ namespace NetworkPlanner.BusinessLogic
                             DrawJack(JackType.Phone, nicCoord.Jack);
                         }
                         nicCoord = DiagramCoordinates.IcsNic3;
-                        // Only built-in Ethernet is skipped here, unlike the branches that also
-                        // skip built-in wireless, so a built-in wireless adapter reaches
-                        // ImageNames.Nic and throws there.
-                        if (computer.nicRequired1 != ProductType.NicEthernetBuiltin)
+                        if (computer.nicRequired1 != ProductType.NicEthernetBuiltin && computer.nicRequired1 != ProductType.NicWirelessBuiltin)
                         {
                             nicSymbol = ImageNames.Nic(computer.nicRequired1, computer.IsDesktop, ImageNames.NicLoc.Third);
                             DrawElement( nicSymbol, nicCoord.Box);
@@ -374,6 +377,13 @@ namespace NetworkPlanner.BusinessLogic
 			fontInternet = new Font("Verdana", 8);
 			brushInternet = new SolidBrush(Color.FromArgb(110,105,93));
             graphics.DrawString(textInternet, fontInternet, brushInternet, DiagramCoordinates.EarthTextArea);
+			if (fontModem != null)
+			{
+				fontModem.Dispose();
+				brushModem.Dispose();
+			}
+			fontInternet.Dispose();
+			brushInternet.Dispose();
 		}
 
 		// Draw a callout with the specified letter

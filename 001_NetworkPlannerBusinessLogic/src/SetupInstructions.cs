@@ -541,20 +541,28 @@ namespace NetworkPlanner.BusinessLogic
 			}
 
 			string description = descNode.InnerText;
-			// Case N passes N+1 arguments; a placeholder above N in the text makes string.Format
-			// throw FormatException.
-			switch ( formatArgsCount )
+			// Case N passes N+1 arguments. A placeholder above N, or a stray brace, makes
+			// string.Format throw; it is passed on as a SolutionException, which the callers turn
+			// into an ERROR line.
+			try
 			{
-				case 0: return string.Format( description, formatArgs[0] );
-				case 1: return string.Format( description, formatArgs[0], formatArgs[1] );
-				case 2: return string.Format( description, formatArgs[0], formatArgs[1], formatArgs[2] );
-				case 3: return string.Format( description, formatArgs[0], formatArgs[1], formatArgs[2], formatArgs[3] );
-				case 4: return string.Format( description, formatArgs[0], formatArgs[1], formatArgs[2], formatArgs[3], formatArgs[4] );
-				case 5: return string.Format( description, formatArgs[0], formatArgs[1], formatArgs[2], formatArgs[3], formatArgs[4], formatArgs[5] );
-				case 6: return string.Format( description, formatArgs[0], formatArgs[1], formatArgs[2], formatArgs[3], formatArgs[4], formatArgs[5], formatArgs[6] );
-				case 7: return string.Format( description, formatArgs[0], formatArgs[1], formatArgs[2], formatArgs[3], formatArgs[4], formatArgs[5], formatArgs[6], formatArgs[7] );
-				case 8: return string.Format( description, formatArgs[0], formatArgs[1], formatArgs[2], formatArgs[3], formatArgs[4], formatArgs[5], formatArgs[6], formatArgs[7], formatArgs[8] );
-				case 9: return string.Format( description, formatArgs[0], formatArgs[1], formatArgs[2], formatArgs[3], formatArgs[4], formatArgs[5], formatArgs[6], formatArgs[7], formatArgs[8], formatArgs[9] );
+				switch ( formatArgsCount )
+				{
+					case 0: return string.Format( description, formatArgs[0] );
+					case 1: return string.Format( description, formatArgs[0], formatArgs[1] );
+					case 2: return string.Format( description, formatArgs[0], formatArgs[1], formatArgs[2] );
+					case 3: return string.Format( description, formatArgs[0], formatArgs[1], formatArgs[2], formatArgs[3] );
+					case 4: return string.Format( description, formatArgs[0], formatArgs[1], formatArgs[2], formatArgs[3], formatArgs[4] );
+					case 5: return string.Format( description, formatArgs[0], formatArgs[1], formatArgs[2], formatArgs[3], formatArgs[4], formatArgs[5] );
+					case 6: return string.Format( description, formatArgs[0], formatArgs[1], formatArgs[2], formatArgs[3], formatArgs[4], formatArgs[5], formatArgs[6] );
+					case 7: return string.Format( description, formatArgs[0], formatArgs[1], formatArgs[2], formatArgs[3], formatArgs[4], formatArgs[5], formatArgs[6], formatArgs[7] );
+					case 8: return string.Format( description, formatArgs[0], formatArgs[1], formatArgs[2], formatArgs[3], formatArgs[4], formatArgs[5], formatArgs[6], formatArgs[7], formatArgs[8] );
+					case 9: return string.Format( description, formatArgs[0], formatArgs[1], formatArgs[2], formatArgs[3], formatArgs[4], formatArgs[5], formatArgs[6], formatArgs[7], formatArgs[8], formatArgs[9] );
+				}
+			}
+			catch ( FormatException e )
+			{
+				throw new SolutionException( e.Message );
 			}
 
 			return description;

@@ -241,7 +241,7 @@ namespace NetworkPlanner.BusinessLogic
 		/// </summary>
 		public int SelectedTopology
 		{
-			get { return currentChoice+1; }
+			get { return currentChoice; }
 		}
 
 		#endregion
@@ -736,6 +736,7 @@ namespace NetworkPlanner.BusinessLogic
 			// nor closed here.
 			GenerateDiagram(out diagramBitmap);
 			diagramBitmap.Save(stream, System.Drawing.Imaging.ImageFormat.Jpeg);
+			diagramBitmap.Dispose();
 		}
 
 		/// <summary>

@@ -57,6 +57,7 @@ namespace NetworkPlanner.Tests
             solution.GenerateOptions();
 
             Assert.Equal(new Size(626, 200), Diagram(solution, 1).Size);
+            Assert.Equal(1, solution.SelectedTopology);
         }
 
         [Fact]

@@ -1,3 +1,4 @@
+using System.Linq;
 using NetworkPlanner.BusinessLogic;
 using Xunit;
 
@@ -28,6 +29,18 @@ namespace NetworkPlanner.Tests
 
             desktop.Modem = ModemType.NotConnected;
             Assert.Equal(2, solution.GetPrimaryComputer());
+        }
+
+        [Fact]
+        public void ProsAndConsWithoutADescriptionAreAppendedAndCopied()
+        {
+            DescProsCons cheap = new DescProsCons();
+            cheap.Pros.Add("Cheap");
+            DescProsCons wired = new DescProsCons("Wired").Append(cheap);
+
+            Assert.Equal("Wired", wired.Description);
+            Assert.Equal(new[] { "Cheap" }, wired.Pros.Cast<string>());
+            Assert.Equal(new[] { "Cheap" }, new DescProsCons(cheap).Pros.Cast<string>());
         }
     }
 }
