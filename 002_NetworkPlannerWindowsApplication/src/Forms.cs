@@ -142,6 +142,8 @@ namespace NetworkPlanner.WindowsApplication
             Graphics g = control.CreateGraphics();
             StringFormat format = StringFormat.GenericDefault;
             SizeF size = g.MeasureString(control.Text, control.Font, control.Width, format);
+            format.Dispose();
+            g.Dispose();
 
             // The 1.15 factor adds 15% headroom to the measured height; a 40-pixel text measure
             // gives a client height of 46. The cast truncates, so 40.9 becomes 47.

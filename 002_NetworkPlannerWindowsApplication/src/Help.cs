@@ -86,9 +86,9 @@ namespace NetworkPlanner.WindowsApplication
 				}
 			}
 			
-			// The table is replaced only after the file has parsed, so a bad file never leaves an
-			// empty cache.
-			htHelpTopics = new Hashtable();
+			// The topics fill a new table, which replaces the cache only once every topic has been
+			// read, so a bad file leaves the old topics and path in place.
+			Hashtable topicsTable = new Hashtable();
 			XmlNodeList topics = doc.SelectNodes("//Topic");
 			
 			for(int i=0; i<topics.Count; i++)
@@ -97,7 +97,7 @@ namespace NetworkPlanner.WindowsApplication
 				HelpTopic ht = new HelpTopic();
 
 				// Id, Title and Text are required; a topic missing any of them throws a
-				// NullReferenceException partway through, leaving a partly filled table.
+				// NullReferenceException.
 				ht.Id = node["Id"].InnerText;
 				ht.Title = node["Title"].InnerText;
 				ht.Text = node["Text"].InnerText;
@@ -109,13 +109,14 @@ namespace NetworkPlanner.WindowsApplication
 				// wins.
 				try
 				{
-					htHelpTopics.Add(ht.Id, ht);
+					topicsTable.Add(ht.Id, ht);
 				}
 				catch(Exception)
 				{}
 			}
 
 			// The path is recorded last, so it only changes once the new topics are in place.
+			htHelpTopics = topicsTable;
 			strCurrentHelpConfigFilePath = helpConfigPath;
 		}
 	}

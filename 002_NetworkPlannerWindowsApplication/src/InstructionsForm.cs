@@ -433,8 +433,9 @@ namespace NetworkPlanner.WindowsApplication
 				{
 					printDoc.Print();
 				}
-				catch 
+				catch (Exception ex)
 				{
+					MessageForm.Show(NetworkPlannerApplication.GetResourceString("printfailed"), ex.Message, MessageBoxIcon.Error);
 				}
 			}
 		}
@@ -494,6 +495,8 @@ namespace NetworkPlanner.WindowsApplication
 
 			// Set this label to be the correct height
 			instructionsLabel.Height = (int) top;
+			brush.Dispose();
+			format.Dispose();
 		}
 
         // Draw a goal section
@@ -556,7 +559,7 @@ namespace NetworkPlanner.WindowsApplication
                 tempRect = new RectangleF(left+indentWidth, top, width-indentWidth, 24);
 
 
-                heightSize = graphics.MeasureString(goal.Heading, bodyFont, tempRect.Size, format);
+                heightSize = graphics.MeasureString(goal.Heading, bulletFont, tempRect.Size, format);
 
                 height1 = heightSize.Height; 
                 if (top + height1 > height)

@@ -71,6 +71,7 @@ namespace NetworkPlanner.WindowsApplication
 		{
 			Font font = NetworkPlannerApplication.BodyPrinterFont;
 			Brush brush = new SolidBrush(NetworkPlannerApplication.BodyColor);
+			StringFormat stringFormat = new StringFormat();
 			Graphics g = e.Graphics;
 
 			// We need to hack the margin bounds, because Windows seems to be returning something wrong...
@@ -99,7 +100,7 @@ namespace NetworkPlanner.WindowsApplication
 			// The preamble prints once, on the first page: a later page that resumes the first goal
 			// still has index 0, but its goal state is no longer empty.
 			if (nextGoalIndex == 0 && goalState.IsEmpty())
-				y += DrawPreamble(g, font, brush, textRect, new StringFormat(), 4.0F);
+				y += DrawPreamble(g, font, brush, textRect, stringFormat, 4.0F);
 
 			while (nextGoalIndex < instructions.Goals.Count)
 			{
@@ -125,16 +126,24 @@ namespace NetworkPlanner.WindowsApplication
 			{
 				e.HasMorePages = true;
 			}
+			// A postamble that does not fit below the last goal goes on a page of its own.
+			else if (y > textRect.Top && instructions.Postamble != null &&
+				 y + 8.0F + g.MeasureString(instructions.Postamble, font, textRect.Size, stringFormat).Height > textRect.Bottom)
+			{
+				e.HasMorePages = true;
+			}
 			else
 			{
-				// The height is the full text area, not what remains below y, so the postamble is
-				// not clipped at the page bottom.
+				// The height is the full text area, not what remains below y, so a postamble
+				// alone on its page is not clipped.
 				RectangleF rect = new RectangleF(textRect.Left, y + 8.0F, textRect.Width, textRect.Height);
 
-				DrawPostamble(g, font, brush, rect, new StringFormat(), 4.0F);
+				DrawPostamble(g, font, brush, rect, stringFormat, 4.0F);
 			}
 
 			DrawFooter(g, footerRect);
+			brush.Dispose();
+			stringFormat.Dispose();
 
 			base.OnPrintPage(e);
 		}

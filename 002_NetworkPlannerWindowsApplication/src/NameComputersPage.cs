@@ -53,9 +53,9 @@ namespace NetworkPlanner.WindowsApplication
 
             // This is set after InitializeComponent, so it overrides the MaxLength loaded from
             // resources.
-            Computer1Name.MaxLength = 16;
-            Computer2Name.MaxLength = 16;
-            Computer3Name.MaxLength = 16;
+            Computer1Name.MaxLength = 15;
+            Computer2Name.MaxLength = 15;
+            Computer3Name.MaxLength = 15;
 		}
 
 		/// <summary>
@@ -747,9 +747,9 @@ namespace NetworkPlanner.WindowsApplication
 			}
 
 
-			// See if all names are distinct
-			if ( computer1Name == computer2Name ||
-				( threeComputers && ( computer1Name == computer3Name || computer2Name == computer3Name ) ) )
+			// See if all names are distinct; computer names ignore case
+			if ( String.Compare( computer1Name, computer2Name, true ) == 0 ||
+				( threeComputers && ( String.Compare( computer1Name, computer3Name, true ) == 0 || String.Compare( computer2Name, computer3Name, true ) == 0 ) ) )
 			{
 				MessageForm.Show(
 						NetworkPlannerApplication.GetResourceString("duplicatenameheadline"),
@@ -758,7 +758,7 @@ namespace NetworkPlanner.WindowsApplication
 
 
 				// Bring focus to duplicate name box
-				if ( computer1Name == computer2Name  )
+				if ( String.Compare( computer1Name, computer2Name, true ) == 0 )
 				{
 					Computer2Name.Focus();
 				}

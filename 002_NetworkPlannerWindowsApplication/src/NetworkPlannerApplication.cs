@@ -181,6 +181,7 @@ namespace NetworkPlanner.WindowsApplication {
                 bitmap = new Bitmap(1, 1);
                 Graphics graphics = Graphics.FromImage(bitmap);
                 graphics.FillRectangle(Brushes.White, 0, 0, 1, 1);
+                graphics.Dispose();
             }
             return bitmap;
         }
@@ -219,6 +220,7 @@ namespace NetworkPlanner.WindowsApplication {
             if (bannerHeight < 0) {
                 Bitmap bannerLeft = LoadBitmap (bannerLeftFile);
                 bannerHeight = bannerLeft.Height;
+                bannerLeft.Dispose();
             }
 
             return bannerHeight;
@@ -254,6 +256,9 @@ namespace NetworkPlanner.WindowsApplication {
             // The right image is aligned to the right edge, so its left edge sits at rect.Right
             // minus its clipped width.
             graphics.DrawImage (right, rect.Right - width, rect.Top, width, height);
+            left.Dispose ();
+            right.Dispose ();
+            headerBackgroundBrush.Dispose ();
         }
 
         // Get the brand banner image for the print form
@@ -263,6 +268,7 @@ namespace NetworkPlanner.WindowsApplication {
             Graphics graphics = Graphics.FromImage (banner);
 
             DrawBrandBanner (graphics, new Rectangle (0, 0, width, height));
+            graphics.Dispose ();
 
             return banner;
         }

@@ -238,7 +238,9 @@ namespace NetworkPlanner.WindowsApplication
 			this.configurationText = configurationText; // same here
 			this.ConfigurationLabel.Text = configurationText;
 
-			// clear out the old shopping list
+			// clear out the old shopping list; Clear alone would leave the old rows undisposed
+			for (int i = this.ShoppingItemsPanel.Controls.Count - 1; i >= 0; i--)
+				this.ShoppingItemsPanel.Controls[i].Dispose();
 			this.ShoppingItemsPanel.Controls.Clear();
 			NetworkPlanner.BusinessLogic.DiagramElementImages images = new NetworkPlanner.BusinessLogic.DiagramElementImages();
 			// To change paint color of shoppling item panel  
@@ -362,6 +364,7 @@ namespace NetworkPlanner.WindowsApplication
 			WhereToBuyBrowser.StartInfo.UseShellExecute = true;
 			WhereToBuyBrowser.StartInfo.FileName = NetworkPlannerApplication.WhereToBuyURL;
 			WhereToBuyBrowser.Start();
+			WhereToBuyBrowser.Dispose();
 		}
 
 		/// <summary>Handles the click event for the "where to buy" image button</summary>

@@ -527,6 +527,8 @@ namespace NetworkPlanner.WindowsApplication
 				val += graphics.MeasureString(s,font,rect.Size).Height;
 				graphics.DrawString(s,font,brush,rect);
 			}
+			pen.Dispose();
+			brush.Dispose();
 
 			return val;
 		}
@@ -620,6 +622,7 @@ namespace NetworkPlanner.WindowsApplication
 			// The control scrolls automatically, so the panel height sets how far the page can
 			// scroll.
 			ChoicePanel.Height = bottom + (int)(NetworkPlannerApplication.Margin * 0.5);
+			graphics.Dispose();
 		}
 
 		/// <summary>

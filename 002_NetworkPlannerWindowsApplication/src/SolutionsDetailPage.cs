@@ -182,9 +182,9 @@ namespace NetworkPlanner.WindowsApplication
 				{
 					doc.Print();
 				}
-				catch (Exception)
+				catch (Exception ex)
 				{
-
+					MessageForm.Show(NetworkPlannerApplication.GetResourceString("printfailed"), ex.Message, MessageBoxIcon.Error);
 				}
 			}
 		}

@@ -1,3 +1,5 @@
+using System;
+using System.Reflection;
 using System.Windows.Forms;
 using NetworkPlanner.BusinessLogic;
 using NetworkPlanner.WindowsApplication;
@@ -74,6 +76,13 @@ namespace NetworkPlanner.Tests
                 NetworkPlannerForm form = StartWithThreeComputers();
                 NameComputersPage page = (NameComputersPage)Shown(form);
                 Assert.Equal(Text("enternamehere"), Ui.Field<TextBox>(page, "Computer1Name").Text);
+                // A computer name has at most 15 characters.
+                TextBox typed = Ui.Field<TextBox>(page, "Computer2Name");
+                typed.SelectAll();
+                foreach (char c in "Sixteen chars PC")
+                    typed.GetType().GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(typed, new object[] { Message.Create(typed.Handle, 0x0102, (IntPtr)c, IntPtr.Zero) });
+                Assert.Equal("Sixteen chars P", typed.Text);
                 SetNames(page, "Den PC", " Office PC ", "Notebook");
                 Ui.Field<ComboBox>(page, "Computer3Type").Text = Text("notebook");
                 Ui.Field<CheckBox>(page, "Computer3PlanToBuy").Checked = true;

@@ -195,6 +195,15 @@ namespace NetworkPlanner.Tests
                 Assert.True(pages.Count > 3);
                 Assert.All(pages, p => Assert.True(Inked(p, top)));
                 Assert.False(Same(pages[0], pages[1], top));
+
+                // Whatever the page height, nothing runs below the text area, which ends 110 units above
+                // the page's foot: a postamble with no room below the last goal goes on a page of its own.
+                for (int height = 400; height <= 540; height += 7)
+                {
+                    document = (PrintDocument)Activator.CreateInstance(type, window, Ui.Field<InstructionList>(window, "instructions"));
+                    Assert.All(Print(e => printPage.Invoke(document, new object[] { e }), 850, height),
+                        p => Assert.False(Inked(p, new Rectangle(0, height - 109, 850, 109))));
+                }
                 window.Close();
             });
         }
