@@ -250,6 +250,8 @@ namespace NetworkPlanner.WindowsApplication
 
 			// draw line
 			graphics.FillRectangle(brush, point.X, point.Y + font.Height + 6, width, 1);
+			brush.Dispose();
+			format.Dispose();
 
 			return font.Height + 12;
 		}
