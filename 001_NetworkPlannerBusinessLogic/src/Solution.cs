@@ -366,9 +366,9 @@ namespace NetworkPlanner.BusinessLogic
 				}
 				for (int j = 0; j < i; j++)
 				{
-					// Names are compared ordinally and case-sensitively. The messages use 0-based
-					// indices, not computer IDs.
-					if (comp1.Name.CompareTo(computers[j].Name) == 0)
+					// Computer names ignore case. The messages use 0-based indices, not computer
+					// IDs.
+					if (String.Compare(comp1.Name, computers[j].Name, true) == 0)
 					{
 						badness = true;
 						errors.AppendFormat("Computers {0} and {1} have same name\n", j, i);
