@@ -555,7 +555,7 @@ namespace NetworkPlanner.BusinessLogic
 			// Needs layoutID and deskLapCfg set above, since they select the row of cfgTable.
 			GenerateBestConfigurations(false);
 
-			ArrayList tags = new ArrayList();
+			ArrayList descriptions = new ArrayList();
 			ArrayList helpTopics = new ArrayList();
 			for (int j = 0; j < ChoicesMax; j++)
 			{
@@ -567,12 +567,12 @@ namespace NetworkPlanner.BusinessLogic
 				// GetProsCons also sets needHub1 and needHub2 as a side effect; SelectTopology
 				// recomputes both for the chosen configuration.
 				DescProsCons dpc = GetProsCons(bestCfgs[j], helpTopics);
-				tags.Add(dpc);
+				descriptions.Add(dpc);
 			}
 
 			currentChoice = 0;
 
-			return new Options(tags, helpTopics);
+			return new Options(descriptions, helpTopics);
 		}
 
 		/// <summary>
@@ -612,7 +612,7 @@ namespace NetworkPlanner.BusinessLogic
 			// shopping list must be generated before the diagram for the letters to appear in it.
 			this.calloutGateway = this.calloutBridge = this.calloutHub1 = this.calloutHub2 = ' ';
 
-			int ethRoomsWithAdapters = 0;
+			int ethConnPrimaryRoom = 0;
 			int ethConnSecondRoom = 0;
 			// A Cfg value packs one decimal digit per computer in computerOrder, primary in the
 			// lowest digit. Each digit is a Connection value. The digit order is a layout contract
@@ -674,7 +674,7 @@ namespace NetworkPlanner.BusinessLogic
 						// other rooms, because each group decides a different hub.
 						if (computerOrder[i].RoomID == computerOrder[0].RoomID)
 						{
-							ethRoomsWithAdapters++;
+							ethConnPrimaryRoom++;
 						}
 						else
 						{
@@ -689,7 +689,7 @@ namespace NetworkPlanner.BusinessLogic
 
 			// Under ICS the primary has one Ethernet port, so a hub is needed once an access point
 			// or a same-room Ethernet client must share it. A gateway supplies its own ports.
-			needHub1 = !gatewaySolution && ((bridge == ProductType.WirelessAP) || ethRoomsWithAdapters > 0);
+			needHub1 = !gatewaySolution && ((bridge == ProductType.WirelessAP) || ethConnPrimaryRoom > 0);
 			// A second hub is needed only when two Ethernet clients share the far room of a C_CC
 			// layout.
 			needHub2 = (ethConnSecondRoom > 1) && layoutID == LayoutType.C_CC;
@@ -885,57 +885,57 @@ namespace NetworkPlanner.BusinessLogic
 				itemList.Add(item);
 			}
 
-			uint sizeAdapters = 0;
-			uint sizeOrder = 0;
-			ArrayList sized = new ArrayList();
+			uint pcCardToUsbCount = 0;
+			uint pciToUsbCount = 0;
+			ArrayList adapterTypes = new ArrayList();
 			for (int i=0; i < numberComputers; i++)
 			{
-				bool isUsb = false;
+				bool needsUsbCard = false;
 				comp = computerOrder[i];
 					// Only the primary (position 0) can need a second or third adapter.
 					if (!comp.haveNic)
 					{
-						sized.Add(comp.nicRequired1);
+						adapterTypes.Add(comp.nicRequired1);
 						// A USB power-line adapter on a computer with no USB port also needs a USB
 						// add-in card. Desktops count toward a PCI card and notebooks toward a PC
 						// Card.
 						if (comp.USBPort == false && comp.nicRequired1 == ProductType.NicPlcUsb)
 						{
-							isUsb = true;
+							needsUsbCard = true;
 						}
 					}
 					if (i < 1)
 					{
 						if (comp.needNic2)
 						{
-							sized.Add(comp.nicRequired2);
+							adapterTypes.Add(comp.nicRequired2);
 						}
 						if (comp.nicRequired3 != ProductType.NotSpecified)
 						{
-							sized.Add(comp.nicRequired3);
+							adapterTypes.Add(comp.nicRequired3);
 							if (comp.USBPort == false && comp.nicRequired3 == ProductType.NicPlcUsb)
 							{
-								isUsb = true;
+								needsUsbCard = true;
 							}
 						}
 					}
-				if (isUsb)
+				if (needsUsbCard)
 				{
 					if (comp.IsDesktop)
-						sizeOrder++;
+						pciToUsbCount++;
 					else
-						sizeAdapters++;
+						pcCardToUsbCount++;
 				}
 
 			}
 
 			// Sorting makes equal product types adjacent, so each type becomes one line item with
 			// a quantity instead of repeated lines.
-			sized.Sort();
+			adapterTypes.Sort();
 
 			ShoppingItem prod = null;
 			ProductType prodtype = ProductType.NotSpecified;
-			foreach (ProductType ptype in sized)
+			foreach (ProductType ptype in adapterTypes)
 			{
 				// Computers that need no adapter contribute NotSpecified, which sorts into the
 				// list and is skipped here.
@@ -956,19 +956,19 @@ namespace NetworkPlanner.BusinessLogic
 				// labelled together.
 				if (ptype == ProductType.NicPlcUsb)
 				{
-					if (sizeOrder > 0)
+					if (pciToUsbCount > 0)
 					{
-						ShoppingItem sh = prodInfo.GetShoppingItem(ProductType.PciToUsb);
-						sh.Quantity = sizeOrder;
-						sh.Callout = calloutIndex;
-						itemList.Add(sh);
+						ShoppingItem usbCard = prodInfo.GetShoppingItem(ProductType.PciToUsb);
+						usbCard.Quantity = pciToUsbCount;
+						usbCard.Callout = calloutIndex;
+						itemList.Add(usbCard);
 					}
-					if (sizeAdapters > 0)
+					if (pcCardToUsbCount > 0)
 					{
-						ShoppingItem sh = prodInfo.GetShoppingItem(ProductType.PCcardToUsb);
-						sh.Quantity = sizeAdapters;
-						sh.Callout = calloutIndex;
-						itemList.Add(sh);
+						ShoppingItem usbCard = prodInfo.GetShoppingItem(ProductType.PCcardToUsb);
+						usbCard.Quantity = pcCardToUsbCount;
+						usbCard.Callout = calloutIndex;
+						itemList.Add(usbCard);
 					}
 				}
 
@@ -1009,9 +1009,9 @@ namespace NetworkPlanner.BusinessLogic
 				comp.calloutComputer = calloutIndex++;
 			}
 			// Set when any owned computer does not run XP; passed on to the shopping list.
-			bool otherOwn = false;
-			int computerSize = 0;
-			ProductType[] sizedComputers = new ProductType[numberComputers];
+			bool upgradeToXP = false;
+			int computerTypeCount = 0;
+			ProductType[] computerTypes = new ProductType[numberComputers];
 			ShoppingItem[] compItems = new ShoppingItem[numberComputers];
 
 			for (int i=0; i < numberComputers; i++)
@@ -1021,16 +1021,16 @@ namespace NetworkPlanner.BusinessLogic
 				{
 					if (comp.OS != OSType.WinXP)
 					{
-						otherOwn = true;
+						upgradeToXP = true;
 					}
 					continue;
 				}
 				ProductType ptype = GetRecommendedComputer(comp);
 				// Recommended computers of the same type merge into one line, and the computer
 				// takes the existing line's callout.
-				for (int j = 0; j < computerSize; j++)
+				for (int j = 0; j < computerTypeCount; j++)
 				{
-					if (sizedComputers[j] == ptype)
+					if (computerTypes[j] == ptype)
 					{
 						compItems[j].Quantity++;
 						ptype = ProductType.NotSpecified;
@@ -1042,13 +1042,13 @@ namespace NetworkPlanner.BusinessLogic
 				{
 					ShoppingItem prod1 = prodInfo.GetShoppingItem(ptype);
 					prod1.Callout = calloutIndex;
-					sizedComputers[computerSize] = ptype;
-					compItems[computerSize++] = prod1;
+					computerTypes[computerTypeCount] = ptype;
+					compItems[computerTypeCount++] = prod1;
 					itemList.Add(prod1);
 					comp.calloutComputer = calloutIndex++;
 				}
 			}
-			return new ShoppingList(itemList, otherOwn);
+			return new ShoppingList(itemList, upgradeToXP);
 		}
 
 		/// <summary>
@@ -1102,16 +1102,16 @@ namespace NetworkPlanner.BusinessLogic
 		/// <returns>collection of instructions</returns>
 		public InstructionList GenerateInstructions()
 		{
-			string sNext;
+			string description;
 			Computer comp = null;
 
-			SetupInstructions obj = new SetupInstructions();
+			SetupInstructions setup = new SetupInstructions();
 			if (instructionsFilePath.Length > 0)
 			{
-				obj.FilePath = instructionsFilePath;					
+				setup.FilePath = instructionsFilePath;					
 			}
 
-			bool otherNeeded = false;
+			bool xpInvolved = false;
 
 			for (int i = 0; i < numberComputers; i++)
 			{
@@ -1121,14 +1121,14 @@ namespace NetworkPlanner.BusinessLogic
 				// parameter keeps only the last such name.
 				if (comp.OS == OSType.WinXP || comp.AlreadyOwn == false || comp.isICS == true)
 				{
-					otherNeeded = true;
-					obj.DefineParameter("xpcomputer", comp.Name);
+					xpInvolved = true;
+					setup.DefineParameter("xpcomputer", comp.Name);
 				}
 			}
 
 			// Runs after the parameters above are defined, so the preamble and postamble can use
 			// them.
-			obj.SetPreamblePostamble();
+			setup.SetPreamblePostamble();
 
 			comp = computerOrder[0];
 
@@ -1136,26 +1136,26 @@ namespace NetworkPlanner.BusinessLogic
 			string roomPrimary = rooms[comp.RoomID-1].Name;
 			// Parameters are rebound as each section is built; every step uses the values current
 			// when it is added.
-			obj.DefineParameter("computer", primary);
-			obj.DefineParameter("room", roomPrimary);
+			setup.DefineParameter("computer", primary);
+			setup.DefineParameter("room", roomPrimary);
 
 
 			if (needHub1 || needHub2)
 			{
-				sNext = prodInfo.GetDescription(ProductType.HubEthernet);
-				obj.DefineParameter("hub", sNext);
+				description = prodInfo.GetDescription(ProductType.HubEthernet);
+				setup.DefineParameter("hub", description);
 			}
 
 			#region New Challenge
 			// Verify Internet
-			obj.NewGoalSection(HeaderTipType.HeaderInternet);
+			setup.NewGoalSection(HeaderTipType.HeaderInternet);
 
 			if (comp.AlreadyOwn == false)
 			{
-				obj.AddStep(SetupStepType.InternetConfig);
+				setup.AddStep(SetupStepType.InternetConfig);
 			}
-			obj.AddStep(SetupStepType.InternetVerify);
-			obj.AddTip(HeaderTipType.TipInternet);
+			setup.AddStep(SetupStepType.InternetVerify);
+			setup.AddTip(HeaderTipType.TipInternet);
 
 			#endregion
 
@@ -1164,59 +1164,59 @@ namespace NetworkPlanner.BusinessLogic
 			if (gatewaySolution)
 			{
 
-				sNext = prodInfo.GetDescription(gateway);
-				obj.DefineParameter("base", sNext);
+				description = prodInfo.GetDescription(gateway);
+				setup.DefineParameter("base", description);
 				if (bridge != ProductType.NotSpecified)
 				{
-					sNext = prodInfo.GetDescription(bridge);
-					obj.DefineParameter("bridge", sNext);
+					description = prodInfo.GetDescription(bridge);
+					setup.DefineParameter("bridge", description);
 				}
 
-				obj.NewGoalSection(HeaderTipType.HeaderBase);
-				obj.AddStep(SetupStepType.BaseSetup);
+				setup.NewGoalSection(HeaderTipType.HeaderBase);
+				setup.AddStep(SetupStepType.BaseSetup);
 				// The file-sharing step depends on the primary's OS. Windows 2000 comes first, and
 				// the XP variants apply only when any XP computer is involved.
 				if (comp.OS == OSType.Win2K)
 				{
-					obj.AddStep(SetupStepType.Fps2K);
+					setup.AddStep(SetupStepType.Fps2K);
 				}
-				else if (otherNeeded)
+				else if (xpInvolved)
 				{
 					if (comp.OS == OSType.WinXP)
 					{
-						obj.AddStep(SetupStepType.FpsXP);
+						setup.AddStep(SetupStepType.FpsXP);
 					}
 					else
 					{
-						obj.AddStep(SetupStepType.FpsXPCD);
+						setup.AddStep(SetupStepType.FpsXPCD);
 					}
 				}
 				else
 				{
-					obj.AddStep(SetupStepType.Fps9x);
+					setup.AddStep(SetupStepType.Fps9x);
 				}
-				obj.AddStep(SetupStepType.BaseFps);
+				setup.AddStep(SetupStepType.BaseFps);
 				if (gateway == ProductType.RGEthernet)
 				{
-					obj.AddTip(HeaderTipType.TipWiredBase);
+					setup.AddTip(HeaderTipType.TipWiredBase);
 				}
 				else
 				{
-					obj.AddTip(HeaderTipType.TipWirelessBase);
+					setup.AddTip(HeaderTipType.TipWirelessBase);
 				}
-				obj.AddTip(HeaderTipType.TipBase);
+				setup.AddTip(HeaderTipType.TipBase);
 
 				if (bridge == ProductType.BridgeHPNA)
 				{
-					obj.NewGoalSection(HeaderTipType.HeaderHpnaBridge);
-					obj.AddStep(SetupStepType.HpnaBridgeSetup);
-					obj.AddTip(HeaderTipType.TipHpnaBridge);
+					setup.NewGoalSection(HeaderTipType.HeaderHpnaBridge);
+					setup.AddStep(SetupStepType.HpnaBridgeSetup);
+					setup.AddTip(HeaderTipType.TipHpnaBridge);
 				}
 				else if (bridge == ProductType.BridgePLC)
 				{
-					obj.NewGoalSection(HeaderTipType.HeaderPlcBridge);
-					obj.AddStep(SetupStepType.PlcBridgeSetup);
-					obj.AddTip(HeaderTipType.TipPlcBridge);
+					setup.NewGoalSection(HeaderTipType.HeaderPlcBridge);
+					setup.AddStep(SetupStepType.PlcBridgeSetup);
+					setup.AddTip(HeaderTipType.TipPlcBridge);
 				}
 			}
 			else
@@ -1224,28 +1224,28 @@ namespace NetworkPlanner.BusinessLogic
 			
 				if (bridge != ProductType.NotSpecified)
 				{
-					sNext = prodInfo.GetDescription(bridge);
-					obj.DefineParameter("wap", sNext);
+					description = prodInfo.GetDescription(bridge);
+					setup.DefineParameter("wap", description);
 				}
 
-				obj.NewGoalSection(HeaderTipType.HeaderICS);
+				setup.NewGoalSection(HeaderTipType.HeaderICS);
 
 				// A non-XP ICS host was sold an XP upgrade, so the first step installs it.
 				if (comp.OS != OSType.WinXP)
 				{
-					obj.AddStep(SetupStepType.IcsWinXP);
+					setup.AddStep(SetupStepType.IcsWinXP);
 				}				
 
 				if (comp.connection == Connection.Ethernet)
 				{
-					sNext = prodInfo.GetDescription(comp.nicRequired1);
-					obj.DefineParameter("adapter", sNext);
+					description = prodInfo.GetDescription(comp.nicRequired1);
+					setup.DefineParameter("adapter", description);
 				
-					obj.AddStep(SetupStepType.IcsInstallNic);
+					setup.AddStep(SetupStepType.IcsInstallNic);
 					if (needHub1)
 					{
-						obj.AddStep(SetupStepType.HubSetup);
-						obj.AddStep(SetupStepType.NicEthHub);
+						setup.AddStep(SetupStepType.HubSetup);
+						setup.AddStep(SetupStepType.NicEthHub);
 						// The hub is wired to a wall jack only when some Ethernet client sits
 						// outside the primary's room.
 						bool secondRoom = false;
@@ -1260,15 +1260,15 @@ namespace NetworkPlanner.BusinessLogic
 						}
 						if (secondRoom)
 						{
-							obj.AddStep(SetupStepType.HubWall);
+							setup.AddStep(SetupStepType.HubWall);
 						}
 					}
 					else
 					{
-						obj.AddStep(SetupStepType.NicEthWall);
+						setup.AddStep(SetupStepType.NicEthWall);
 					}
 
-					obj.AddTip(HeaderTipType.TipEth);
+					setup.AddTip(HeaderTipType.TipEth);
 				}	
 				bool allowHighPerformance = false;
 
@@ -1277,47 +1277,47 @@ namespace NetworkPlanner.BusinessLogic
 				if (comp.connection == Connection.HPNA || comp.connection3 == Connection.HPNA)
 				{
 					if (comp.connection == Connection.HPNA)
-						sNext = prodInfo.GetDescription(comp.nicRequired1);
+						description = prodInfo.GetDescription(comp.nicRequired1);
 					else
-						sNext = prodInfo.GetDescription(comp.nicRequired3);
+						description = prodInfo.GetDescription(comp.nicRequired3);
 
-					obj.DefineParameter("adapter", sNext);
+					setup.DefineParameter("adapter", description);
 
-					obj.AddStep(SetupStepType.HpnaInstallNic);
-					obj.AddStep(SetupStepType.HpnaWall);
-					obj.AddTip(HeaderTipType.TipHpna);
+					setup.AddStep(SetupStepType.HpnaInstallNic);
+					setup.AddStep(SetupStepType.HpnaWall);
+					setup.AddTip(HeaderTipType.TipHpna);
 					allowHighPerformance = true;
 				}
 				else if (comp.connection == Connection.Powerline || comp.connection3 == Connection.Powerline)
 				{		
 					if (comp.connection == Connection.Powerline)
-						sNext = prodInfo.GetDescription(comp.nicRequired1);
+						description = prodInfo.GetDescription(comp.nicRequired1);
 					else
-						sNext = prodInfo.GetDescription(comp.nicRequired3);
+						description = prodInfo.GetDescription(comp.nicRequired3);
 
-					obj.DefineParameter("adapter", sNext);
-					obj.AddStep(SetupStepType.PlcSetup);
-					obj.AddTip(HeaderTipType.TipPlc);
+					setup.DefineParameter("adapter", description);
+					setup.AddStep(SetupStepType.PlcSetup);
+					setup.AddTip(HeaderTipType.TipPlc);
 					allowHighPerformance = true;
 				}
 
 				if (bridge == ProductType.WirelessAP)
 				{
-					obj.AddStep(SetupStepType.WapSetup);
-					obj.AddTip(HeaderTipType.TipAP);
+					setup.AddStep(SetupStepType.WapSetup);
+					setup.AddTip(HeaderTipType.TipAP);
 				}
 				// A phone-line or power-line link on the host selects the ICS variant that enables
 				// the faster connection.
 				if (allowHighPerformance)
 				{
-					obj.AddStep(SetupStepType.IcsEnableHP);
+					setup.AddStep(SetupStepType.IcsEnableHP);
 				}
 				else
 				{
-					obj.AddStep(SetupStepType.IcsEnable);
+					setup.AddStep(SetupStepType.IcsEnable);
 				}
-				obj.AddStep(SetupStepType.IcsVerify);
-				obj.AddTip(HeaderTipType.TipICS);
+				setup.AddStep(SetupStepType.IcsVerify);
+				setup.AddTip(HeaderTipType.TipICS);
 			}
 
 			#endregion
@@ -1334,15 +1334,15 @@ namespace NetworkPlanner.BusinessLogic
 			{
 				comp = computerOrder[i];
 
-				obj.DefineParameter("computer", comp.Name);
-				obj.DefineParameter("room", rooms[comp.RoomID-1].Name);
-				sNext = prodInfo.GetDescription(comp.nicRequired1);
-				obj.DefineParameter("adapter", sNext);
+				setup.DefineParameter("computer", comp.Name);
+				setup.DefineParameter("room", rooms[comp.RoomID-1].Name);
+				description = prodInfo.GetDescription(comp.nicRequired1);
+				setup.DefineParameter("adapter", description);
 
-				obj.NewGoalSection(HeaderTipType.HeaderComputer);
+				setup.NewGoalSection(HeaderTipType.HeaderComputer);
 				if (comp.haveNic == false)
 				{
-					obj.AddStep(SetupStepType.NicInstall);
+					setup.AddStep(SetupStepType.NicInstall);
 				}
 				if (comp.connection == Connection.HPNA)
 				{
@@ -1350,33 +1350,33 @@ namespace NetworkPlanner.BusinessLogic
 					// first one, named by computer1, instead of using a new wall jack.
 					if (comp.RoomID == lHpnaRoomID)
 					{
-						obj.DefineParameter("computer1", cComputer);
-						obj.AddStep(SetupStepType.NicHpna2nd);
+						setup.DefineParameter("computer1", cComputer);
+						setup.AddStep(SetupStepType.NicHpna2nd);
 					}
 					else
 					{
-						obj.AddStep(SetupStepType.HpnaWall);
+						setup.AddStep(SetupStepType.HpnaWall);
 						lHpnaRoomID = comp.RoomID;
 						cComputer = comp.Name;
 					}
-					obj.AddTip(HeaderTipType.TipHpna);
+					setup.AddTip(HeaderTipType.TipHpna);
 				}
 				else if (comp.connection == Connection.Powerline)
 				{					
-					obj.AddStep(SetupStepType.NicPlc);
-					obj.AddTip(HeaderTipType.TipPlc);
+					setup.AddStep(SetupStepType.NicPlc);
+					setup.AddTip(HeaderTipType.TipPlc);
 				}
 				else if (comp.connection == Connection.Wireless)
 				{
 					if (gatewaySolution)
 					{
-						obj.AddStep(SetupStepType.NicWapRg);
+						setup.AddStep(SetupStepType.NicWapRg);
 					}
 					else
 					{
-						obj.AddStep(SetupStepType.NicWapIcs);
+						setup.AddStep(SetupStepType.NicWapIcs);
 					}
-					obj.AddTip(HeaderTipType.TipWireless);
+					setup.AddTip(HeaderTipType.TipWireless);
 				}
 				else if (comp.connection == Connection.Ethernet)
 				{
@@ -1386,11 +1386,11 @@ namespace NetworkPlanner.BusinessLogic
 					{
 						if (gatewaySolution)
 						{
-							obj.AddStep(hasAdapterNIC ? SetupStepType.NicEthRgX : SetupStepType.NicEthRg);
+							setup.AddStep(hasAdapterNIC ? SetupStepType.NicEthRgX : SetupStepType.NicEthRg);
 						}
 						else
 						{
-							obj.AddStep(hasAdapterNIC ? SetupStepType.NicEthHubX : SetupStepType.NicEthHub);
+							setup.AddStep(hasAdapterNIC ? SetupStepType.NicEthHubX : SetupStepType.NicEthHub);
 						}
 					}
 					else
@@ -1401,91 +1401,91 @@ namespace NetworkPlanner.BusinessLogic
 							// Ethernet client there; later clients just plug into it.
 							if (firstHub2)
 							{
-								obj.AddStep(SetupStepType.HubSetup);
-								obj.AddStep(hasAdapterNIC ? SetupStepType.NicEthHubX : SetupStepType.NicEthHub);
-								obj.AddStep(SetupStepType.HubWall);
+								setup.AddStep(SetupStepType.HubSetup);
+								setup.AddStep(hasAdapterNIC ? SetupStepType.NicEthHubX : SetupStepType.NicEthHub);
+								setup.AddStep(SetupStepType.HubWall);
 								firstHub2 = false;
 							}
 							else
 							{
-								obj.AddStep(hasAdapterNIC ? SetupStepType.NicEthHubX : SetupStepType.NicEthHub);
+								setup.AddStep(hasAdapterNIC ? SetupStepType.NicEthHubX : SetupStepType.NicEthHub);
 							}
 						}
 						else
 						{
-							obj.AddStep(hasAdapterNIC ? SetupStepType.NicEthWallX : SetupStepType.NicEthWall);
+							setup.AddStep(hasAdapterNIC ? SetupStepType.NicEthWallX : SetupStepType.NicEthWall);
 						}
 					}
-					obj.AddTip(HeaderTipType.TipEth);
+					setup.AddTip(HeaderTipType.TipEth);
 				}		
 
-				obj.AddStep(SetupStepType.VerifyWeb);
+				setup.AddStep(SetupStepType.VerifyWeb);
 
 				// Rebinds computer1 and room1 to the primary, since the HPNA branch above may have
 				// set computer1 to another client.
-				obj.DefineParameter("computer1", primary);
-				obj.DefineParameter("room1", roomPrimary);
+				setup.DefineParameter("computer1", primary);
+				setup.DefineParameter("room1", roomPrimary);
 
 				if (gatewaySolution)
 				{
-					obj.AddStep(SetupStepType.FpsEnable);
+					setup.AddStep(SetupStepType.FpsEnable);
 					if (comp.OS == OSType.Win2K)
 					{
-						obj.AddStep(SetupStepType.Fps2K);
-						obj.AddTip(HeaderTipType.TipFps2K);
+						setup.AddStep(SetupStepType.Fps2K);
+						setup.AddTip(HeaderTipType.TipFps2K);
 					}
-					else if (otherNeeded)
+					else if (xpInvolved)
 					{
 						if (comp.OS == OSType.WinXP)
 						{
-							obj.AddStep(SetupStepType.FpsXP);
-							obj.AddTip(HeaderTipType.TipNsw);
+							setup.AddStep(SetupStepType.FpsXP);
+							setup.AddTip(HeaderTipType.TipNsw);
 						}
 						else
 						{
-							obj.AddStep(SetupStepType.FpsXPCD);
-							obj.AddTip(HeaderTipType.TipFpsXpCd);
+							setup.AddStep(SetupStepType.FpsXPCD);
+							setup.AddTip(HeaderTipType.TipFpsXpCd);
 						}
 					}
 					else
 					{
-						obj.AddStep(SetupStepType.Fps9x);
-						obj.AddTip(HeaderTipType.TipFps9x);
+						setup.AddStep(SetupStepType.Fps9x);
+						setup.AddTip(HeaderTipType.TipFps9x);
 					}
 				}
 				else
 				{
 					if (comp.OS == OSType.Win2K)
 					{
-						obj.AddStep(SetupStepType.Fps2K);
-						obj.AddTip(HeaderTipType.TipFps2K);
+						setup.AddStep(SetupStepType.Fps2K);
+						setup.AddTip(HeaderTipType.TipFps2K);
 					}
 					else if (comp.OS == OSType.WinXP)
 					{
-						obj.AddStep(SetupStepType.FpsXP);
-						obj.AddTip(HeaderTipType.TipNsw);
+						setup.AddStep(SetupStepType.FpsXP);
+						setup.AddTip(HeaderTipType.TipNsw);
 					}
 					else
 					{
-						obj.AddStep(SetupStepType.FpsXPdisk);
-						obj.AddTip(HeaderTipType.TipNsw);
+						setup.AddStep(SetupStepType.FpsXPdisk);
+						setup.AddTip(HeaderTipType.TipNsw);
 					}
 				}
 
 				switch (comp.OS)
 				{					
-					case OSType.WinXP: obj.AddStep(SetupStepType.SeeOtherXP); break;
-					case OSType.Win2K: obj.AddStep(SetupStepType.SeeOther2K); break;
-					case OSType.WinME: obj.AddStep(SetupStepType.SeeOtherME); break;
-					case OSType.Win98: obj.AddStep(SetupStepType.SeeOther98); break;
+					case OSType.WinXP: setup.AddStep(SetupStepType.SeeOtherXP); break;
+					case OSType.Win2K: setup.AddStep(SetupStepType.SeeOther2K); break;
+					case OSType.WinME: setup.AddStep(SetupStepType.SeeOtherME); break;
+					case OSType.Win98: setup.AddStep(SetupStepType.SeeOther98); break;
 				}
 
 				// Roles swap: the client now checks it can see the primary, so computer/room
 				// become the primary and computer1/room1 the client.
-				obj.DefineParameter("computer", primary);
-				obj.DefineParameter("room", roomPrimary);
-				obj.DefineParameter("computer1", comp.Name);
-				obj.DefineParameter("room1", rooms[comp.RoomID-1].Name);
+				setup.DefineParameter("computer", primary);
+				setup.DefineParameter("room", roomPrimary);
+				setup.DefineParameter("computer1", comp.Name);
+				setup.DefineParameter("room1", rooms[comp.RoomID-1].Name);
 
 				// An ICS host is treated as XP, since one that was not was upgraded earlier in
 				// these instructions.
@@ -1493,16 +1493,16 @@ namespace NetworkPlanner.BusinessLogic
 
 				switch (pOS)
 				{
-					case OSType.WinXP: obj.AddStep(SetupStepType.SeeOtherXP); break;
-					case OSType.Win2K: obj.AddStep(SetupStepType.SeeOther2K); break;
-					case OSType.WinME: obj.AddStep(SetupStepType.SeeOtherME); break;
-					case OSType.Win98: obj.AddStep(SetupStepType.SeeOther98); break;
+					case OSType.WinXP: setup.AddStep(SetupStepType.SeeOtherXP); break;
+					case OSType.Win2K: setup.AddStep(SetupStepType.SeeOther2K); break;
+					case OSType.WinME: setup.AddStep(SetupStepType.SeeOtherME); break;
+					case OSType.Win98: setup.AddStep(SetupStepType.SeeOther98); break;
 				}
-				obj.AddTip(HeaderTipType.TipGeneric);
+				setup.AddTip(HeaderTipType.TipGeneric);
 			}
 			#endregion
 
-			return obj.GetInstructions();
+			return setup.GetInstructions();
 		}
 
 
@@ -1570,7 +1570,7 @@ namespace NetworkPlanner.BusinessLogic
 			ProductType ptype = ProductType.NotSpecified;
 			DescProsCons res;
 
-			Connection roomConnection = (Connection)(cflags % 10);
+			Connection primaryConnection = (Connection)(cflags % 10);
 			cflags /= 10;
 			bool hasEthernet = false;
 			bool hasWireless = false;
@@ -1604,12 +1604,12 @@ namespace NetworkPlanner.BusinessLogic
 			}
 			// ICS with a wireless client needs an access point on the host's jack. The 100 variant
 			// of the ICS product is described in that case.
-			if (roomConnection == Connection.None)
+			if (primaryConnection == Connection.None)
 			{
 				ptype = hasWireless ? ProductType.ICSWireless : ProductType.ICSEthernet;
 				jackSolution = hasWireless;
 			}
-			else if (roomConnection == Connection.Ethernet)
+			else if (primaryConnection == Connection.Ethernet)
 			{
 				if (hasWireless)
 				{
@@ -1623,7 +1623,7 @@ namespace NetworkPlanner.BusinessLogic
 					ptype = ProductType.RGEthernet;
 				}
 			}
-			else if (roomConnection == Connection.Wireless)
+			else if (primaryConnection == Connection.Wireless)
 			{
 				// A wireless gateway returns early, so this path leaves needHub1 and needHub2 as
 				// they were before the call.
@@ -1648,7 +1648,7 @@ namespace NetworkPlanner.BusinessLogic
 			}
 			if (hasPlc)
 			{
-				if (roomConnection != Connection.None)
+				if (primaryConnection != Connection.None)
 				{
 					res.Append(GetProsCons(ProductType.BridgePLC, helpTopics));
 				}
@@ -1656,7 +1656,7 @@ namespace NetworkPlanner.BusinessLogic
 			}
 			if (hasHpna)
 			{
-				if (roomConnection != Connection.None)
+				if (primaryConnection != Connection.None)
 				{
 					res.Append(GetProsCons(ProductType.BridgeHPNA, helpTopics));
 				}
@@ -1671,11 +1671,11 @@ namespace NetworkPlanner.BusinessLogic
 			// This mirrors the hub rules in SelectTopology but from the Cfg alone. Under ICS a hub
 			// is needed when an access point or a same-room Ethernet client must share the host's
 			// port.
-			needHub1 = (roomConnection == Connection.None
+			needHub1 = (primaryConnection == Connection.None
 				&& (jackSolution
 				|| (hasEthernet1 && (layoutID == LayoutType.CC || layoutID == LayoutType.CC_C))
 				|| ((hasEthernet1 || hasEthernet2) && layoutID == LayoutType.CCC)));
-			needHub2 = (layoutID == LayoutType.C_CC && hasEthernet1 && hasEthernet2) ? true : false;
+			needHub2 = (layoutID == LayoutType.C_CC && hasEthernet1 && hasEthernet2);
 
 			if (needHub1 || needHub2)
 			{
@@ -1777,13 +1777,13 @@ namespace NetworkPlanner.BusinessLogic
 			{
 				// Each layout owns a block of rows: 4 for two computers and 8 for three, starting
 				// at these bases. The three-computer DeskLapType values are assumed to follow the
-				// four two-computer ones, so subtracting 4 puts ddd at offset 0. Example: C_C_C
+				// four two-computer ones, so subtracting DDD puts ddd at offset 0. Example: C_C_C
 				// with ddd uses row 32.
 				layoutIndex += (int)deskLapCfg;
 			}
 			else
 			{
-				layoutIndex += ((int)deskLapCfg - 4);
+				layoutIndex += ((int)deskLapCfg - (int)DeskLapType.DDD);
 			}
 
 			int bestIndex = 0;
