@@ -48,10 +48,10 @@ namespace NetworkPlanner.BusinessLogic
 			{ 
 				// Names are capped at 25 characters, so a 30-character value keeps only its first
 				// 25. A null value throws here.
-				if ( value.Length <= 25 )
+				if ( value.Length <= Solution.NameMax )
 					name = value;
 				else
-					name = value.Substring(0, 25);
+					name = value.Substring(0, Solution.NameMax);
 			}
 		}
 
@@ -83,7 +83,7 @@ namespace NetworkPlanner.BusinessLogic
 			{ 
 				// The getter accepts 0, the unset value left by ResetInputs, but the setter never
 				// accepts it.
-				if ( roomID < 0 || roomID > 3 ) 
+				if ( roomID < 0 || roomID > Solution.RoomsMax ) 
 					throw new ArgumentOutOfRangeException("RoomID Property", "Invalid to read"); 
 				return roomID; 
 			}
@@ -91,11 +91,10 @@ namespace NetworkPlanner.BusinessLogic
 			{ 
 				// Valid rooms are 1 to 3. Zero is rejected, so a room can only be cleared through
 				// ResetInputs.
-				if ( value <= 0 || value > 3 ) 
+				if ( value <= 0 || value > Solution.RoomsMax ) 
 				{
-					System.Text.StringBuilder sb = new System.Text.StringBuilder();
-					sb.AppendFormat( "Expected range: {0} to {1}", 1, 3 );
-					throw new ArgumentOutOfRangeException( "RoomID", sb.ToString() );
+					string range = string.Format( "Expected range: {0} to {1}", 1, Solution.RoomsMax );
+					throw new ArgumentOutOfRangeException( "RoomID", range );
 				}
 
 				roomID = value; 
@@ -215,7 +214,7 @@ namespace NetworkPlanner.BusinessLogic
 				errors.AppendFormat( "Computer {0}: Desktops don't have built-in wireless NICs\n", computerID );
 			}
 
-			if ( roomID <= 0 || roomID > 3 )
+			if ( roomID <= 0 || roomID > Solution.RoomsMax )
 			{
 				validationFailed = true;
 				errors.AppendFormat( "Computer {0}: invalid roomID = {1}\n", computerID, roomID );

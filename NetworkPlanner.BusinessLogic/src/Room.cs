@@ -25,10 +25,10 @@ namespace NetworkPlanner.BusinessLogic
 			{ 
 				// The same 25-character cap as Computer.Name, so a longer name loses its tail
 				// rather than being rejected.
-				if ( value.Length <= 25 )
+				if ( value.Length <= Solution.NameMax )
 					name = value;
 				else
-					name = value.Substring(0, 25);
+					name = value.Substring(0, Solution.NameMax);
 			}
 		}
 
