@@ -109,7 +109,7 @@ namespace NetworkPlanner.BusinessLogic
             // Print connectivity description
             font = new Font("Tahoma", 8);
             brush = new SolidBrush(Color.FromArgb(140, 170, 230));
-            graphics.DrawString(connectionText, font, brush, DiagramCoordinates.Computers[ndx].Description);
+            graphics.DrawString(connectionText, font, brush, DiagramCoordinates.Computers[ndx].DescriptionArea);
             font.Dispose();
             brush.Dispose();
 
@@ -126,7 +126,7 @@ namespace NetworkPlanner.BusinessLogic
         protected void DrawJack(JackType jackType, Point jackLocation)
         {
             // Jacks left of the meridian use the "_01" image and those right of it the "_02"
-            // image, which appears to face the other way.
+            // image, which faces the other way.
             bool isLeft = jackLocation.X < DiagramCoordinates.Meridian;
             
             switch (jackType)
@@ -393,8 +393,7 @@ namespace NetworkPlanner.BusinessLogic
 			// the same name.
 			if (calloutLetter == ' ')
 				return;
-			System.String calloutString = new String(calloutLetter, 1);
-			DrawElement(calloutString.ToLower(), calloutLocation);
+			DrawElement(new String(calloutLetter, 1).ToLower(), calloutLocation);
 		}
 
 		// Draws immages according to the layout

@@ -212,7 +212,7 @@ namespace NetworkPlanner.BusinessLogic
 	public class NicCoordinates
 	{
 		/// <summary>
-		/// These fields are not readonly, but nothing shown changes them after construction.
+		/// These fields are not readonly, but nothing changes them after construction.
 		/// </summary>
 		Point box;
 		Point jack;
@@ -309,7 +309,7 @@ namespace NetworkPlanner.BusinessLogic
 		/// <summary>
 		/// Area where the computer description is drawn
 		/// </summary>
-		public Rectangle Description
+		public Rectangle DescriptionArea
 		{
 			get{ return descriptionArea;}
 		}

@@ -55,8 +55,7 @@ namespace NetworkPlanner.BusinessLogic {
 					string resourceName = string.Format("{0}.{1}.{2}.{3}",namespaceText,
 						"Diagram_Images",
 						key,"bmp");
-					System.IO.Stream resourceStream=assembly.GetManifestResourceStream(resourceName);
-					ret = new Bitmap(resourceStream);
+					ret = new Bitmap(assembly.GetManifestResourceStream(resourceName));
 					images[key] = ret;
 				}
 				return ret;

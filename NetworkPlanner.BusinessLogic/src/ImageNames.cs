@@ -1,4 +1,4 @@
-// DiagramELT.cs
+// ImageNames.cs
 //
 // Image name lookup used to generate the diagram for a given solution.
 using System;

@@ -111,8 +111,8 @@ namespace NetworkPlanner.BusinessLogic
 			}
 
 			// Get the solution description
-			XmlNode temp = ptNode["SolutionDescription"];
-			string solutionDescription = ( temp != null ) ? temp.InnerText : "";
+			XmlNode solutionDescriptionNode = ptNode["SolutionDescription"];
+			string solutionDescription = ( solutionDescriptionNode != null ) ? solutionDescriptionNode.InnerText : "";
 
 			// Create the container to fill out
 			DescProsCons dpc = new DescProsCons( solutionDescription );

@@ -511,8 +511,7 @@ namespace NetworkPlanner.BusinessLogic
 			string[] formatArgs = new string[10];
 			if ( descNode.Attributes.Count > 0 )
 			{
-				XmlNamedNodeMap nodeMap = descNode.Attributes;
-				foreach ( XmlNode paramNode in nodeMap )
+				foreach ( XmlNode paramNode in descNode.Attributes )
 				{
 					// Only the last character of the name is checked; "Param3" and "X3" both map
 					// to index 3.
