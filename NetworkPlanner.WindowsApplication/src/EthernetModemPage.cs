@@ -448,7 +448,7 @@ namespace NetworkPlanner.WindowsApplication
 			// Computer indices start at 1. The page is shown as soon as any computer has a USB modem;
 			// with zero computers it is skipped.
 			for (int i = 1; i <= solution.NumberComputers; i++)
-				if (((Computer)solution.GetComputer(i)).Modem == ModemType.BroadBandUSB)
+				if (solution.GetComputer(i).Modem == ModemType.BroadBandUSB)
 					return false;
 
 			return true;
@@ -482,27 +482,27 @@ namespace NetworkPlanner.WindowsApplication
 					}
 					else
 					{
-						string noteText = null;
-						switch (((Computer)computers[i]).Modem)
+						string noteKey = null;
+						switch (computers[i].Modem)
 						{
 							case ModemType.BroadBandEthernet:
-								noteText = "broadbandethernet";
+								noteKey = "broadbandethernet";
 								break;
 							case ModemType.BroadBandInternal:
-								noteText = "broadbandinternal";
+								noteKey = "broadbandinternal";
 								break;
 							case ModemType.Dialup:
-								noteText = "dialup";
+								noteKey = "dialup";
 								break;
 							case ModemType.BroadBandUSB:
 								break;
 							default:
-								noteText = "notconnected";
+								noteKey = "notconnected";
 								break;
 						}
 
 						names[i].ForeColor = NetworkPlannerApplication.GrayedOutColor;
-						notes[i].Text = NetworkPlannerApplication.GetResourceString(noteText);
+						notes[i].Text = NetworkPlannerApplication.GetResourceString(noteKey);
 						notes[i].Show();
 						choices[i].Hide();
 					}
@@ -524,9 +524,9 @@ namespace NetworkPlanner.WindowsApplication
 
 			// The first two computers are always fetched; the third slot is null when there are
 			// fewer than three, and OnEnterPage hides that row.
-			computers = new Computer[] {(Computer)solution.GetComputer(1),
-										(Computer)solution.GetComputer(2),
-										solution.NumberComputers > 2 ? (Computer)solution.GetComputer(3) : null};
+			computers = new Computer[] {solution.GetComputer(1),
+										solution.GetComputer(2),
+										solution.NumberComputers > 2 ? solution.GetComputer(3) : null};
 
 			names = new Label[] {Computer1Name, Computer2Name, Computer3Name};
 			choices = new ComboBox[] {Computer1Ethernet, Computer2Ethernet, Computer3Ethernet};

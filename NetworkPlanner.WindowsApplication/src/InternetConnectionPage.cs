@@ -574,7 +574,7 @@ namespace NetworkPlanner.WindowsApplication {
 	}
 	
 	public override void OnWizardNext(WizardButtonClickEventArgs e) {
-	    bool everythingElse = true;
+	    bool noneConnected = true;
 	    for (int i = 0; i < computers.Length; i++) {
 		// Only owned computers show a combo box. The Modem of a computer still to be bought is
 		// never written here.
@@ -582,7 +582,7 @@ namespace NetworkPlanner.WindowsApplication {
 		    ModemType newModem = ((ModemItem)choices[i].SelectedItem).modem;
 		    computers[i].Modem = newModem;
 		    if (newModem != ModemType.NotConnected) {
-			everythingElse = false;
+			noneConnected = false;
 		    }
 		    
 		    if (newModem == ModemType.BroadBandEthernet) {
@@ -592,7 +592,7 @@ namespace NetworkPlanner.WindowsApplication {
 	    }
 	    // True when no shown computer has a connection other than None. This includes the case
 	    // where no combo box is visible.
-	    if (everythingElse) {
+	    if (noneConnected) {
 		MessageForm.Show(NetworkPlannerApplication.GetResourceString("noethernetheadline"), NetworkPlannerApplication.GetResourceString("noethernetdescription"), MessageBoxIcon.Warning);
 		for (int i = 0; i < computers.Length; i++) {
 		    if (choices[i].Visible) {

@@ -807,11 +807,11 @@ namespace NetworkPlanner.WindowsApplication
 
 			newIsDesktop = Computer2Type.Text == computerTypes[0];
 
-			bool newAlreadyOwn = Computer2PlanToBuy.Checked;			
+			bool newPlanToBuy = Computer2PlanToBuy.Checked;			
 
 			// If the computer type changed or it changed between desired and existing configuration
 			// the connections are lost
-			if ((computer.AlreadyOwn != !newAlreadyOwn) || (computer.IsDesktop != newIsDesktop))
+			if ((computer.AlreadyOwn != !newPlanToBuy) || (computer.IsDesktop != newIsDesktop))
 			{
 				computer.ResetInputs();
 			}
@@ -825,7 +825,7 @@ namespace NetworkPlanner.WindowsApplication
 
 			computer.Name = computer2Name;
 			computer.IsDesktop = newIsDesktop;
-			computer.AlreadyOwn = !newAlreadyOwn;
+			computer.AlreadyOwn = !newPlanToBuy;
 
 			
 			if ( threeComputers )
@@ -834,11 +834,11 @@ namespace NetworkPlanner.WindowsApplication
 
 				newIsDesktop = Computer3Type.Text == computerTypes[0];
 
-				newAlreadyOwn = Computer3PlanToBuy.Checked;			
+				newPlanToBuy = Computer3PlanToBuy.Checked;			
 
 				// If the computer type changed or it changed between desired and existing configuration
 				// the connections are lost
-				if ((computer.AlreadyOwn != !newAlreadyOwn) || (computer.IsDesktop != newIsDesktop))
+				if ((computer.AlreadyOwn != !newPlanToBuy) || (computer.IsDesktop != newIsDesktop))
 				{
 					computer.ResetInputs();
 				}
@@ -851,7 +851,7 @@ namespace NetworkPlanner.WindowsApplication
 
 				computer.Name = computer3Name;
 				computer.IsDesktop = newIsDesktop;
-				computer.AlreadyOwn = !newAlreadyOwn;
+				computer.AlreadyOwn = !newPlanToBuy;
 			}
         
 

@@ -216,20 +216,20 @@ namespace NetworkPlanner.WindowsApplication
 			Solution solution = NetworkPlannerApplication.Solution;
 
 			// get the names of the first two computers in the solution
-			int currentComputerID1 = solution.GetPrimaryComputer();
-			Computer computer1 = solution.GetComputer(currentComputerID1);
+			int primaryComputerID = solution.GetPrimaryComputer();
+			Computer primaryComputer = solution.GetComputer(primaryComputerID);
           
 			// The second computer is ID 1 unless the primary is 1, in which case it is ID 2.
-			int computer2ID = currentComputerID1 == 1 ? 2 : 1;
-			Computer computer2 = solution.GetComputer(computer2ID);
+			int otherComputerID = primaryComputerID == 1 ? 2 : 1;
+			Computer otherComputer = solution.GetComputer(otherComputerID);
 
 			// set up strings
-			string between1and2Format = NetworkPlannerApplication.GetResourceString("betweenxandy");
+			string betweenFormat = NetworkPlannerApplication.GetResourceString("betweenxandy");
         
-			Between1and2Label.Text = String.Format(between1and2Format, 
-                                             computer1.Name, computer2.Name);
+			Between1and2Label.Text = String.Format(betweenFormat, 
+                                             primaryComputer.Name, otherComputer.Name);
 
-			if (solution.GetRoom(computer2.RoomID).MobileLocation)
+			if (solution.GetRoom(otherComputer.RoomID).MobileLocation)
 			{
 				Between1and2Label.ForeColor = NetworkPlannerApplication.GrayedOutColor;
 				Between1and2ComboBox.Hide();
@@ -239,7 +239,7 @@ namespace NetworkPlanner.WindowsApplication
 				// Otherwise an earlier "morethanx" choice would still send the user to
 				// WirelessFailurePage.
 				Between1and2ComboBox.SelectedIndex = 0;
-				labelMobile2.Text = String.Format(NetworkPlannerApplication.GetResourceString("distancemobile"), computer2.Name);
+				labelMobile2.Text = String.Format(NetworkPlannerApplication.GetResourceString("distancemobile"), otherComputer.Name);
 			}
 			else
 			{
@@ -256,27 +256,27 @@ namespace NetworkPlanner.WindowsApplication
 				// The third computer is the next ID after the second, skipping the primary. With
 				// primary 2: 1 becomes 2, which is the primary, so it becomes 3. With primary 1: 2
 				// becomes 3.
-				computer2ID++;
+				otherComputerID++;
 
 				// don't show the primary computer twice
-				if (computer2ID == currentComputerID1) 
+				if (otherComputerID == primaryComputerID) 
 				{
-					computer2ID++;
+					otherComputerID++;
 				}
 
-				computer2 = solution.GetComputer(computer2ID);
+				otherComputer = solution.GetComputer(otherComputerID);
 
-				Between1and3Label.Text = String.Format(between1and2Format, 
-					computer1.Name, computer2.Name);
+				Between1and3Label.Text = String.Format(betweenFormat, 
+					primaryComputer.Name, otherComputer.Name);
 
-				if (solution.GetRoom(computer2.RoomID).MobileLocation)
+				if (solution.GetRoom(otherComputer.RoomID).MobileLocation)
 				{
 					Between1and3Label.ForeColor = NetworkPlannerApplication.GrayedOutColor;
 					Between1and3ComboBox.Hide();
 					
 					labelMobile3.Show();
 					Between1and3ComboBox.SelectedIndex = 0;
-					labelMobile3.Text = String.Format(NetworkPlannerApplication.GetResourceString("distancemobile"), computer2.Name);
+					labelMobile3.Text = String.Format(NetworkPlannerApplication.GetResourceString("distancemobile"), otherComputer.Name);
 				}
 				else
 				{
@@ -302,15 +302,15 @@ namespace NetworkPlanner.WindowsApplication
 			Solution solution = NetworkPlannerApplication.Solution;
 
 			// This is true only when every pair that is checked is at index 0 (short).
-			bool nextStepIndex = Between1and2ComboBox.SelectedIndex == 0;
+			bool allDistancesShort = Between1and2ComboBox.SelectedIndex == 0;
 
 			// The 1-and-3 selection counts only when a third computer exists.
 			if (solution.NumberComputers > 2)
 			{
-				nextStepIndex = nextStepIndex && Between1and3ComboBox.SelectedIndex == 0;
+				allDistancesShort = allDistancesShort && Between1and3ComboBox.SelectedIndex == 0;
 			}
 
-			if (nextStepIndex)
+			if (allDistancesShort)
 			{
 				e.NextStepIndex = NetworkPlannerApplication.MainForm.Pages.IndexOf(typeof(WirelessWallsPage));
 			}
