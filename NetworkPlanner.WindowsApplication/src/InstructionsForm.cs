@@ -402,10 +402,7 @@ namespace NetworkPlanner.WindowsApplication
 		//
 		void InstructionsLabel_Paint(object sender, PaintEventArgs e)
 		{
-			Font theFont = NetworkPlannerApplication.BodyFont;
-			RectangleF theRect = (RectangleF) instructionsLabel.ClientRectangle;
-
-			DrawInstructions(e.Graphics, theRect, theFont);
+			DrawInstructions(e.Graphics, instructionsLabel.ClientRectangle, NetworkPlannerApplication.BodyFont);
 		}
         
 		//
@@ -503,8 +500,6 @@ namespace NetworkPlanner.WindowsApplication
         public float DrawGoalSection(GoalSection goal, int goalNumber, float top, float left, float width, 
                                         float height, GoalDrawState drawState, Graphics graphics, Font font, Brush brush)
         {
-            Brush solidBrush = new SolidBrush(Color.Black);
-
             // Get the brushes for drawing heading colors
             Color heading1Color = NetworkPlannerApplication.Heading1Color;
             Brush heading1Brush = new SolidBrush(heading1Color);
@@ -519,7 +514,6 @@ namespace NetworkPlanner.WindowsApplication
             Font bodyFont = font;
             Font boldFont = new Font(bodyFont, FontStyle.Bold);
             Font bulletFont = new Font(font.Name, 14);
-            Font smallBoldFont = new Font (font.Name, 10);
 
             // 
             // Create a 'generic typographic' string format to avoid per character offset to split string
@@ -532,7 +526,7 @@ namespace NetworkPlanner.WindowsApplication
             rightAlignFormat.Alignment = StringAlignment.Far;
 
             top += 12;
-            float height1 = 0, heightGoal;
+            float labelHeight = 0, heightGoal;
             float heightSteps = 0;
             RectangleF tempRect = Rectangle.Empty;
             RectangleF labelRect = Rectangle.Empty;
@@ -561,8 +555,8 @@ namespace NetworkPlanner.WindowsApplication
 
                 heightSize = graphics.MeasureString(goal.Heading, bulletFont, tempRect.Size, format);
 
-                height1 = heightSize.Height; 
-                if (top + height1 > height)
+                labelHeight = heightSize.Height; 
+                if (top + labelHeight > height)
                     return top;
 
                 graphics.DrawString(numberText, bulletFont, heading3Brush, numberRect, format);
@@ -585,7 +579,7 @@ namespace NetworkPlanner.WindowsApplication
 
                 labelRect = new RectangleF(left, top, width, 20); 
                 heightSize = graphics.MeasureString(label, boldFont, labelRect.Size, format);
-                height1 = heightSize.Height; 
+                labelHeight = heightSize.Height; 
 
                 tempRect = new RectangleF(left, top, width, 400 ); 
                 heightSize = graphics.MeasureString(goal.Goal, bodyFont, tempRect.Size, format);
@@ -593,7 +587,7 @@ namespace NetworkPlanner.WindowsApplication
 
                 // Reserves room for the label, the goal text, and the 6 and 12 pixel gaps after
                 // the two rules, so the whole framed block moves to the next area together.
-                float heightLabelGoal  = height1 + heightGoal + 6 + 12;
+                float heightLabelGoal  = labelHeight + heightGoal + 6 + 12;
 
                 if (top + heightLabelGoal > height)
                     return top;
@@ -620,14 +614,14 @@ namespace NetworkPlanner.WindowsApplication
             if (drawState.nSteps < goal.Steps.Count)
             {
                 // The label is measured only when no step has been drawn yet. On resume the label
-                // is not drawn again, and height1 is not used then.
+                // is not drawn again, and labelHeight is not used then.
                 if (drawState.nSteps == 0)
                 {
                     labelRect.Location = new PointF(left, top);
 
                     label = "Steps:";
                     heightSize = graphics.MeasureString(label, boldFont, labelRect.Size, format);
-                    height1 = heightSize.Height;
+                    labelHeight = heightSize.Height;
                 }
 
                 // On a new page the numbering goes on from the top-level steps already drawn.
@@ -653,7 +647,7 @@ namespace NetworkPlanner.WindowsApplication
                     // The first item also reserves room for the label, so the label never ends up
                     // alone at the bottom of an area.
                     if (i == 0)
-                        heightLabelStep += height1 + 6; 
+                        heightLabelStep += labelHeight + 6; 
 
                     if (top + heightLabelStep > height)
                         return top;
@@ -662,7 +656,7 @@ namespace NetworkPlanner.WindowsApplication
                     {
                         // The text is moved below the label by the label height plus 6, the same
                         // amount the fit check reserved.
-                        tempRect.Location = new PointF(stepLeft, top + height1 + 6);
+                        tempRect.Location = new PointF(stepLeft, top + labelHeight + 6);
                         top += FormUtils.DrawAndMeasureString(label, labelRect, graphics, boldFont, brush, format, 6);
                     }
 
@@ -693,7 +687,7 @@ namespace NetworkPlanner.WindowsApplication
 
                     label = "Tips:";
                     heightSize = graphics.MeasureString(label, boldFont, labelRect.Size, format);
-                    height1 = heightSize.Height;
+                    labelHeight = heightSize.Height;
                 }
 
                 for (int i=drawState.nTips; i<goal.Tips.Count; i++)
@@ -710,14 +704,14 @@ namespace NetworkPlanner.WindowsApplication
                     float heightLabelStep = heightSteps + 6;
 
                     if (i == 0)
-                        heightLabelStep += height1 + 6; 
+                        heightLabelStep += labelHeight + 6; 
 
                     if (top + heightLabelStep > height)
                         return top;
 
                     if (i == 0)
                     {
-                        tempRect.Location = new PointF(tipLeft, top + height1 + 6);
+                        tempRect.Location = new PointF(tipLeft, top + labelHeight + 6);
                         top += FormUtils.DrawAndMeasureString(label, labelRect, graphics, boldFont, brush, format, 6);
                     }
 

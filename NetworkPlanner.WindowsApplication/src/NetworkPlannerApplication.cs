@@ -143,27 +143,27 @@ namespace NetworkPlanner.WindowsApplication {
 
         // top and bottom accent lines for any screen
         public static void AddAccentLabels(Form form) {
-            Label lbl1 = new Label();
+            Label topAccentLabel = new Label();
             // Width 0 is fine because docking stretches the label across the form; only the
             // 5-pixel height counts.
-            lbl1.Size = new Size(0, 5);
-            lbl1.BackColor = NetworkPlannerApplication.AccentAreaColor;
-            lbl1.Dock = DockStyle.Top;
+            topAccentLabel.Size = new Size(0, 5);
+            topAccentLabel.BackColor = NetworkPlannerApplication.AccentAreaColor;
+            topAccentLabel.Dock = DockStyle.Top;
 
-            Label lbl2 = new Label();
-            lbl2.Size = new Size(0, 5);
-            lbl2.BackColor = NetworkPlannerApplication.AccentAreaColor;
-            lbl2.Dock = DockStyle.Bottom;
+            Label bottomAccentLabel = new Label();
+            bottomAccentLabel.Size = new Size(0, 5);
+            bottomAccentLabel.BackColor = NetworkPlannerApplication.AccentAreaColor;
+            bottomAccentLabel.Dock = DockStyle.Bottom;
 
             // Layout is suspended so both docked labels are added before one layout pass runs.
             form.SuspendLayout();
 
-            form.Controls.Add(lbl1);
-            form.Controls.Add(lbl2);
+            form.Controls.Add(topAccentLabel);
+            form.Controls.Add(bottomAccentLabel);
             // SendToBack puts the accent labels first in docking order, so they take the outer
             // edges before the other docked controls.
-            lbl1.SendToBack();
-            lbl2.SendToBack();
+            topAccentLabel.SendToBack();
+            bottomAccentLabel.SendToBack();
 
             form.ResumeLayout();
         }
@@ -275,8 +275,7 @@ namespace NetworkPlanner.WindowsApplication {
 
         // Get the left portion of the brand banner
         public static Image GetLeftBanner () {
-            Bitmap banner = LoadBitmap (bannerLeftFile);
-            return banner;
+            return LoadBitmap (bannerLeftFile);
         }
 
         // Load in custom branding config file

@@ -258,7 +258,6 @@ namespace NetworkPlanner.WindowsApplication
 		/// </summary>
 		public override void OnEnterPage()
 		{
-			Solution currSolution = NetworkPlannerApplication.Solution;
 			this.CreateControlArrays();
 
 			//help
@@ -312,8 +311,6 @@ namespace NetworkPlanner.WindowsApplication
 		/// </summary>
 		public override void OnWizardNext( WizardButtonClickEventArgs e )
 		{
-			Solution currSolution = NetworkPlannerApplication.Solution;
-
 			// Relies on OnEnterPage having filled the arrays first.
 			for (int i=0; i<this.computers.Length; i++)
 			{

@@ -597,13 +597,11 @@ namespace NetworkPlanner.WindowsApplication {
 			};
 
 			int numRoomsUsed = 0;
-			int roomID = -1;
 			for(int i = 0; i < computers.Length; i++) {
 				if(computers[i] == null) continue;
 
 				// Combo boxes use DropDownList, so Text is always one of the listed choices.
-				roomID = SetRoomInfo(rooms, ref numRoomsUsed, this.roomComboBoxes[i].Text, this.roomTextBoxes[i].Text);
-				this.computers[i].RoomID = roomID;
+				this.computers[i].RoomID = SetRoomInfo(rooms, ref numRoomsUsed, this.roomComboBoxes[i].Text, this.roomTextBoxes[i].Text);
 			}
 
 			base.OnWizardNext(e);
@@ -639,9 +637,9 @@ namespace NetworkPlanner.WindowsApplication {
 			if(selectedIndex == comboBox.Items.IndexOf(this.otherRoomChoice)) {
 				// The trimmed text is written back to the box, so stored names carry no outer
 				// spaces and whitespace-only entries count as empty.
-				string box2Text = textBox.Text = textBox.Text.Trim();
+				string otherText = textBox.Text = textBox.Text.Trim();
 				// The placeholder text put in by SetRoomSelection counts as no entry.
-				if(box2Text == this.emptyRoomChoice || box2Text.Length == 0) {
+				if(otherText == this.emptyRoomChoice || otherText.Length == 0) {
 					textBox.Focus();
 					return true;
 				}

@@ -249,8 +249,7 @@ namespace NetworkPlanner.WindowsApplication
 			// Rows start at 2 so the first one sits below the separator rule drawn at 0.
 			int yPos = 2;
 
-			ShoppingSeparatorRule firstRule = new ShoppingSeparatorRule(0);
-			this.ShoppingItemsPanel.Controls.Add(firstRule);
+			this.ShoppingItemsPanel.Controls.Add(new ShoppingSeparatorRule(0));
 
 			foreach(NetworkPlanner.BusinessLogic.ShoppingItem item in shoppingList) 
 			{
@@ -262,7 +261,7 @@ namespace NetworkPlanner.WindowsApplication
 				callout = callout.ToLower();
 				newCalloutPictureBox.Location = new Point(0, yPos);
 				newCalloutPictureBox.Visible = true;
-				newCalloutPictureBox.Image = (Image) images[callout];
+				newCalloutPictureBox.Image = images[callout];
 				// The picture box takes the image's own size, so callout images need no fixed
 				// dimensions.
 				newCalloutPictureBox.Size = newCalloutPictureBox.Image.Size;

@@ -186,18 +186,6 @@ namespace NetworkPlanner.WindowsApplication
 
 			// set heading
 			radioButton.Text = option.Description;
-
-			// advantages
-			StringBuilder sb = new StringBuilder();
-						
-			foreach (string s in option.Pros)
-				sb.AppendFormat("{0}\r\n",s);
-
-			// disadvantages
-			StringBuilder sb2 = new StringBuilder();
-			
-			foreach (string s in option.Cons)
-				sb2.AppendFormat("{0}\r\n",s);
 		}
 
 		protected override void Dispose( bool disposing )
@@ -469,37 +457,37 @@ namespace NetworkPlanner.WindowsApplication
 		protected void AdvantageDisadvantage_Paint(object sender, PaintEventArgs e)
 		{
 			Label label = (Label)sender;
-			DescProsCons list;
+			DescProsCons option;
 
 			if (label == Advantages1)
 			{
-				list = (DescProsCons)options.Descriptions[0];
-				DrawAdvantageDisadvantage(e.Graphics,Advantages1, list.Pros);
+				option = (DescProsCons)options.Descriptions[0];
+				DrawAdvantageDisadvantage(e.Graphics,Advantages1, option.Pros);
 			}
 			else if (label == Disadvantages1)
 			{
-				list = (DescProsCons)options.Descriptions[0];
-				DrawAdvantageDisadvantage(e.Graphics,Disadvantages1, list.Cons);
+				option = (DescProsCons)options.Descriptions[0];
+				DrawAdvantageDisadvantage(e.Graphics,Disadvantages1, option.Cons);
 			}
 			else if (label == Advantages2)
 			{
-				list = (DescProsCons)options.Descriptions[1];
-				DrawAdvantageDisadvantage(e.Graphics,Advantages2, list.Pros);
+				option = (DescProsCons)options.Descriptions[1];
+				DrawAdvantageDisadvantage(e.Graphics,Advantages2, option.Pros);
 			}
 			else if (label == Disadvantages2)
 			{
-				list = (DescProsCons)options.Descriptions[1];
-				DrawAdvantageDisadvantage(e.Graphics,Disadvantages2, list.Cons);
+				option = (DescProsCons)options.Descriptions[1];
+				DrawAdvantageDisadvantage(e.Graphics,Disadvantages2, option.Cons);
 			}
 			else if (label == Advantages3)
 			{
-				list = (DescProsCons)options.Descriptions[2];
-				DrawAdvantageDisadvantage(e.Graphics,Advantages3, list.Pros);
+				option = (DescProsCons)options.Descriptions[2];
+				DrawAdvantageDisadvantage(e.Graphics,Advantages3, option.Pros);
 			}
 			else if (label == Disadvantages3)
 			{
-				list = (DescProsCons)options.Descriptions[2];
-				DrawAdvantageDisadvantage(e.Graphics,Disadvantages3, list.Cons);
+				option = (DescProsCons)options.Descriptions[2];
+				DrawAdvantageDisadvantage(e.Graphics,Disadvantages3, option.Cons);
 			}
 		}
 
@@ -509,7 +497,7 @@ namespace NetworkPlanner.WindowsApplication
 		/// </summary>
 		protected float DrawAdvantageDisadvantage(Graphics graphics, Label label, ArrayList list)
 		{
-			float val = 0;
+			float height = 0;
 			Pen pen  = new Pen(NetworkPlannerApplication.BodyColor);
 			Font font = NetworkPlannerApplication.BodyFont;
 			Brush brush = new SolidBrush(NetworkPlannerApplication.BodyColor);
@@ -518,19 +506,19 @@ namespace NetworkPlanner.WindowsApplication
 			foreach (string s in list)
 			{
 				// draw dot
-				graphics.DrawRectangle(pen, 4, val + 4, 4, 4);
+				graphics.DrawRectangle(pen, 4, height + 4, 4, 4);
 
 				// draw text
-				rect = new RectangleF(NetworkPlannerApplication.Margin + 4, val, label.Width - (NetworkPlannerApplication.Margin + 4), 1000);
+				rect = new RectangleF(NetworkPlannerApplication.Margin + 4, height, label.Width - (NetworkPlannerApplication.Margin + 4), 1000);
 				// Measuring against a 1000 pixel tall box lets long items wrap to the label width
 				// without being cut short, so each line advances by the full wrapped height.
-				val += graphics.MeasureString(s,font,rect.Size).Height;
+				height += graphics.MeasureString(s,font,rect.Size).Height;
 				graphics.DrawString(s,font,brush,rect);
 			}
 			pen.Dispose();
 			brush.Dispose();
 
-			return val;
+			return height;
 		}
 		/// <summary>
 		/// Needs SetSolutionInfo to have stored options with at least one entry. List heights are
@@ -543,27 +531,27 @@ namespace NetworkPlanner.WindowsApplication
 			int number = options.Count;
 
 			DescProsCons opt;
-			float val;
+			float height;
 
 			// set advantage/disadvantage locations and sizes
 			opt = (DescProsCons)options.Descriptions[0];
 
-			val = DrawAdvantageDisadvantage(graphics,Advantages1,opt.Pros);
+			height = DrawAdvantageDisadvantage(graphics,Advantages1,opt.Pros);
 			// The float height is truncated to whole pixels.
-			Advantages1.Height = (int)val;
+			Advantages1.Height = (int)height;
 
-			val = DrawAdvantageDisadvantage(graphics,Disadvantages1,opt.Cons);
-			Disadvantages1.Height = (int)val;
+			height = DrawAdvantageDisadvantage(graphics,Disadvantages1,opt.Cons);
+			Disadvantages1.Height = (int)height;
 			
 			if (number > 1)
 			{
 				opt = (DescProsCons)options.Descriptions[1];
 
-				val = DrawAdvantageDisadvantage(graphics,Advantages2,opt.Pros);
-				Advantages2.Height = (int)val;
+				height = DrawAdvantageDisadvantage(graphics,Advantages2,opt.Pros);
+				Advantages2.Height = (int)height;
 
-				val = DrawAdvantageDisadvantage(graphics,Disadvantages2,opt.Cons);
-				Disadvantages2.Height = (int)val;
+				height = DrawAdvantageDisadvantage(graphics,Disadvantages2,opt.Cons);
+				Disadvantages2.Height = (int)height;
 			}
 
 
@@ -571,11 +559,11 @@ namespace NetworkPlanner.WindowsApplication
 			{
 				opt = (DescProsCons)options.Descriptions[2];
 				
-				val = DrawAdvantageDisadvantage(graphics,Advantages3,opt.Pros);
-				Advantages3.Height = (int)val;
+				height = DrawAdvantageDisadvantage(graphics,Advantages3,opt.Pros);
+				Advantages3.Height = (int)height;
 
-				val = DrawAdvantageDisadvantage(graphics,Disadvantages3,opt.Cons);
-				Disadvantages3.Height = (int)val;
+				height = DrawAdvantageDisadvantage(graphics,Disadvantages3,opt.Cons);
+				Disadvantages3.Height = (int)height;
 			}
 
 			// space controls vertically

@@ -48,14 +48,14 @@ namespace NetworkPlanner.WindowsApplication
 			InitializeComponent ();
 
 			// Add the correct items to the 3 combo boxes.
-			string [] stringArray = new String [2];
+			string [] items = new String [2];
 			// Order matters: index 0 must be the yes item and index 1 the no item, because
 			// OnEnterPage and OnWizardNext map SelectedIndex 0 to true and 1 to false.
-			stringArray [0] = NetworkPlannerApplication.GetResourceString ( "yesusb" );
-			stringArray [1] = NetworkPlannerApplication.GetResourceString ( "nousb" );
-			Computer1Usb.Items.AddRange ( stringArray );
-			Computer2Usb.Items.AddRange ( stringArray );
-			Computer3Usb.Items.AddRange ( stringArray );
+			items [0] = NetworkPlannerApplication.GetResourceString ( "yesusb" );
+			items [1] = NetworkPlannerApplication.GetResourceString ( "nousb" );
+			Computer1Usb.Items.AddRange ( items );
+			Computer2Usb.Items.AddRange ( items );
+			Computer3Usb.Items.AddRange ( items );
 		}
 		#endregion
 
@@ -481,8 +481,6 @@ namespace NetworkPlanner.WindowsApplication
 			NetworkPlannerApplication.MainForm.HelpTopicsControl.SetHelpTopics ( new string [2]{"0706", "1101"} );
 			NetworkPlannerApplication.MainForm.ProgressBarAmount = 76;
 
-			// Get a reference to the Solution, to obtain references to each of the three Computer objects.
-			Solution solution = NetworkPlannerApplication.Solution;
 			// The arrays are rebuilt on every entry so the rows follow the current Solution.
 			// OnWizardNext reads these same arrays, so it relies on this page having been entered
 			// first.
