@@ -12,8 +12,8 @@ namespace NetworkPlanner.WindowsApplication
 
 		private Heading1Label HeadlineLabel;
 		private Label BodyLabel;
-		private Label Comboboxlabelheaderlabel;
-		private Label Comboboxheaderlabel;
+		private Label ComputerLabel;
+		private Label AdapterLabel;
 		private HoverLinkLabel linkNicHelp;
 		private Label Computer1Name;
 		private Label Computer2Name;
@@ -35,22 +35,22 @@ namespace NetworkPlanner.WindowsApplication
 		public ExistingNicsPage()
 		{
 			InitializeComponent();			
-			string[] nonicchoices = {NetworkPlannerApplication.GetResourceString("nonic"), NetworkPlannerApplication.GetResourceString("ethernetnic"),
+			string[] nicChoices = {NetworkPlannerApplication.GetResourceString("nonic"), NetworkPlannerApplication.GetResourceString("ethernetnic"),
 										NetworkPlannerApplication.GetResourceString("builtinethernet"), NetworkPlannerApplication.GetResourceString("wirelessadapter"),
 										NetworkPlannerApplication.GetResourceString("builtinwireless"), NetworkPlannerApplication.GetResourceString("dontknow")};
 			// Desktops get no built-in wireless choice; only notebooks offer it, so
-			// nonicchoices[4] is used for notebooks alone.
-			desktopChoices = new NicItem[] {new NicItem(NICType.None, nonicchoices[0]),
-										 new NicItem(NICType.Ethernet, nonicchoices[1]),
-										 new NicItem(NICType.EthernetBuiltin, nonicchoices[2]),
-										 new NicItem(NICType.Wireless, nonicchoices[3]),
-										 new NicItem(NICType.NotSpecified, nonicchoices[5])};
-			notebookChoices = new NicItem[] {new NicItem(NICType.None, nonicchoices[0]),
-										  new NicItem(NICType.Ethernet, nonicchoices[1]),
-										  new NicItem(NICType.EthernetBuiltin, nonicchoices[2]),
-										  new NicItem(NICType.Wireless, nonicchoices[3]),
-										  new NicItem(NICType.WirelessBuiltin, nonicchoices[4]),
-										  new NicItem(NICType.NotSpecified, nonicchoices[5])};
+			// nicChoices[4] is used for notebooks alone.
+			desktopChoices = new NicItem[] {new NicItem(NICType.None, nicChoices[0]),
+										 new NicItem(NICType.Ethernet, nicChoices[1]),
+										 new NicItem(NICType.EthernetBuiltin, nicChoices[2]),
+										 new NicItem(NICType.Wireless, nicChoices[3]),
+										 new NicItem(NICType.NotSpecified, nicChoices[5])};
+			notebookChoices = new NicItem[] {new NicItem(NICType.None, nicChoices[0]),
+										  new NicItem(NICType.Ethernet, nicChoices[1]),
+										  new NicItem(NICType.EthernetBuiltin, nicChoices[2]),
+										  new NicItem(NICType.Wireless, nicChoices[3]),
+										  new NicItem(NICType.WirelessBuiltin, nicChoices[4]),
+										  new NicItem(NICType.NotSpecified, nicChoices[5])};
 		}
 		protected override void Dispose( bool disposing )
 		{
@@ -72,8 +72,8 @@ namespace NetworkPlanner.WindowsApplication
 			Computer1Name = new System.Windows.Forms.Label();
 			Computer2Name = new System.Windows.Forms.Label();
 			Computer3Name = new System.Windows.Forms.Label();
-			Comboboxlabelheaderlabel = new System.Windows.Forms.Label();
-			Comboboxheaderlabel = new System.Windows.Forms.Label();
+			ComputerLabel = new System.Windows.Forms.Label();
+			AdapterLabel = new System.Windows.Forms.Label();
 			Computer1Nic = new System.Windows.Forms.ComboBox();
 			Computer2Nic = new System.Windows.Forms.ComboBox();
 			Computer3Nic = new System.Windows.Forms.ComboBox();
@@ -113,17 +113,17 @@ namespace NetworkPlanner.WindowsApplication
 			this.Computer3Name.ForeColor = System.Drawing.Color.Black;
 			this.Computer3Name.Name = "Computer3Name";
 			// 
-			// Comboboxlabelheaderlabel
+			// ComputerLabel
 			// 
-			resources.ApplyResources(this.Comboboxlabelheaderlabel, "Comboboxlabelheaderlabel");
-			this.Comboboxlabelheaderlabel.ForeColor = System.Drawing.Color.FromArgb(((System.Byte)(200)), ((System.Byte)(197)), ((System.Byte)(182)));
-			this.Comboboxlabelheaderlabel.Name = "Comboboxlabelheaderlabel";
+			resources.ApplyResources(this.ComputerLabel, "ComputerLabel");
+			this.ComputerLabel.ForeColor = System.Drawing.Color.FromArgb(((System.Byte)(200)), ((System.Byte)(197)), ((System.Byte)(182)));
+			this.ComputerLabel.Name = "ComputerLabel";
 			// 
-			// Comboboxheaderlabel
+			// AdapterLabel
 			// 
-			resources.ApplyResources(this.Comboboxheaderlabel, "Comboboxheaderlabel");
-			this.Comboboxheaderlabel.ForeColor = System.Drawing.Color.FromArgb(((System.Byte)(200)), ((System.Byte)(197)), ((System.Byte)(182)));
-			this.Comboboxheaderlabel.Name = "Comboboxheaderlabel";
+			resources.ApplyResources(this.AdapterLabel, "AdapterLabel");
+			this.AdapterLabel.ForeColor = System.Drawing.Color.FromArgb(((System.Byte)(200)), ((System.Byte)(197)), ((System.Byte)(182)));
+			this.AdapterLabel.Name = "AdapterLabel";
 			// 
 			// Computer1Nic
 			// 
@@ -182,7 +182,7 @@ namespace NetworkPlanner.WindowsApplication
 			// 
 			resources.ApplyResources(this, "$this");
 			this.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("$this.BackgroundImage")));
-			this.Controls.AddRange(new System.Windows.Forms.Control[] {this.linkNicHelp, this.Comboboxheaderlabel, this.Comboboxlabelheaderlabel, this.Computer3Name, this.Computer2Name, this.Computer1Name, this.BodyLabel, this.HeadlineLabel, this.Computer1Nic, this.Computer2Nic, this.label2, this.label1, this.Computer3Nic, this.label3});
+			this.Controls.AddRange(new System.Windows.Forms.Control[] {this.linkNicHelp, this.AdapterLabel, this.ComputerLabel, this.Computer3Name, this.Computer2Name, this.Computer1Name, this.BodyLabel, this.HeadlineLabel, this.Computer1Nic, this.Computer2Nic, this.label2, this.label1, this.Computer3Nic, this.label3});
 			this.Name = "ExistingNicsPage";
 			this.ResumeLayout(false);
 
@@ -276,7 +276,6 @@ namespace NetworkPlanner.WindowsApplication
 		public override void OnWizardNext(Wizard.WizardButtonClickEventArgs e)
 		{
 			//Assign the nics
-			Solution s = NetworkPlannerApplication.Solution;
 			// This relies on OnEnterPage having built the arrays for the current solution.
 			for (int i = 0; i < computers.Length; i++)
 			{

@@ -29,7 +29,6 @@ namespace NetworkPlanner.WindowsApplication
         {
             for (int index = 0; index < cb.Items.Count; index++)
             {
-                object item = cb.Items[index];
                 // The cast assumes every item in the list is a NicItem; any other item type throws
                 // InvalidCastException.
                 NicItem nicItem = (NicItem)cb.Items[index];
@@ -126,10 +125,10 @@ namespace NetworkPlanner.WindowsApplication
             // Only Y changes, so each control keeps its own X.
             for (int i = 1; i < controls.Length; i++)
             {
-                Control a = controls[i];
-                Control b = controls[i - 1];
+                Control control = controls[i];
+                Control previous = controls[i - 1];
 
-                a.Location = new Point(a.Location.X, b.Location.Y + b.Size.Height + pad);
+                control.Location = new Point(control.Location.X, previous.Location.Y + previous.Size.Height + pad);
             }
         }
 

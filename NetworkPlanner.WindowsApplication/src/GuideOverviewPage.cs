@@ -3,14 +3,13 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Drawing;
 using NetworkPlanner.BusinessLogic;
-using NP = NetworkPlanner;
 using NetworkPlanner.Wizard;
 
 namespace NetworkPlanner.WindowsApplication {
 	/// <summary>
 	/// Summary description for GuideOverviewPage.
 	/// </summary>
-	public class GuideOverviewPage : NP.Wizard.WizardPage {
+	public class GuideOverviewPage : WizardPage {
 		private Heading1Label HeadlineLabel;
 		private System.Windows.Forms.Label label1;
 		private System.Windows.Forms.Label label2;
@@ -226,7 +225,7 @@ namespace NetworkPlanner.WindowsApplication {
 		/// step.
 		/// </summary>
 		public override void OnEnterPage() {
-			NetworkPlannerForm f = NP.WindowsApplication.NetworkPlannerApplication.MainForm;
+			NetworkPlannerForm f = NetworkPlannerApplication.MainForm;
 			// An empty array means this page lists no help topics.
 			f.HelpTopicsControl.SetHelpTopics(new string[0]);
 			f.ProgressBarAmount = 0;

@@ -106,9 +106,7 @@ namespace NetworkPlanner.WindowsApplication
 			{
 				GoalSection goal = (GoalSection) instructions.Goals[nextGoalIndex];
 
-				float newY = form.DrawGoalSection(goal, nextGoalIndex + 1, y, textRect.Left, textRect.Width, textRect.Bottom, goalState, g, font, brush);
-
-				y = newY;
+				y = form.DrawGoalSection(goal, nextGoalIndex + 1, y, textRect.Left, textRect.Width, textRect.Bottom, goalState, g, font, brush);
 
 				// An incomplete goal ran out of room on this page; goalState keeps its progress so
 				// the next page resumes it rather than restarting the goal.

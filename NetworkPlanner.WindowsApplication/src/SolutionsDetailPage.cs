@@ -144,10 +144,8 @@ namespace NetworkPlanner.WindowsApplication
 
 		public override void OnWizardBack(WizardButtonClickEventArgs e)
 		{
-			NetworkPlannerForm form = NetworkPlannerApplication.MainForm;
-
 			// remove full screen panel and shift back to more standard format (so same as other pages)
-			form.ShiftFromDetails();
+			NetworkPlannerApplication.MainForm.ShiftFromDetails();
 
 			base.OnWizardBack (e);
 		}
@@ -189,9 +187,8 @@ namespace NetworkPlanner.WindowsApplication
 			}
 		}
 		
-		private void PrintDocumentOnPrintPage(object obj, System.Drawing.Printing.PrintPageEventArgs e)
+		private void PrintDocumentOnPrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
 		{
-			Font titleFont = NetworkPlannerApplication.BodyPrinterFont;
 			RectangleF rect = e.MarginBounds;
 
 			// draw banner
@@ -215,8 +212,6 @@ namespace NetworkPlanner.WindowsApplication
 			bestFitShoppingListRect.Inflate(-50, 0);
 			
 			DrawShoppingList(e.Graphics, bestFitShoppingListRect, NetworkPlannerApplication.BodyFont);
-			
-			return;
 		}
 
 
@@ -228,8 +223,7 @@ namespace NetworkPlanner.WindowsApplication
 		private float DrawShoppingListItem(Graphics graphics, PointF point, float width, Font font, Bitmap callout, string description, string quantity)
 		{
 			
-			float descriptionWidth = graphics.MeasureString("XXX", font).Width;
-			float quantityWidth = graphics.MeasureString("XXXXXXX", font).Width;
+			float calloutColumnWidth = graphics.MeasureString("XXX", font).Width;
 
 			// draw callout and separator
 			Brush brush = new SolidBrush(NetworkPlannerApplication.BodyColor);
@@ -246,7 +240,7 @@ namespace NetworkPlanner.WindowsApplication
 			graphics.DrawString(quantity, font, brush, point.X + width, point.Y, format);
 
 			// draw description
-			graphics.DrawString(description, font, brush, point.X + descriptionWidth, point.Y);
+			graphics.DrawString(description, font, brush, point.X + calloutColumnWidth, point.Y);
 
 			// draw line
 			graphics.FillRectangle(brush, point.X, point.Y + font.Height + 6, width, 1);
@@ -269,11 +263,10 @@ namespace NetworkPlanner.WindowsApplication
 			{
 				// The callout character becomes a one-character lowercase key into the diagram
 				// element images.
-				string itemText = new string(item.Callout, 1);
-				itemText = itemText.ToLower();
-				Bitmap img = (Bitmap) images[itemText];
+				string calloutKey = new string(item.Callout, 1).ToLower();
+				Bitmap img = images[calloutKey];
 
-				y += DrawShoppingListItem(graphics, new PointF(rect.Left, y), rect.Width, font, img, item.Description, String.Format(@"{0}", item.Quantity));
+				y += DrawShoppingListItem(graphics, new PointF(rect.Left, y), rect.Width, font, img, item.Description, item.Quantity.ToString());
 			}
 		}
 

@@ -129,10 +129,8 @@ namespace NetworkPlanner.WindowsApplication
 		{
 			NetworkPlannerApplication.MainForm.ProgressBarAmount = 56;
 
-			Solution solution = NetworkPlannerApplication.Solution;
-
 			// The flag is set every time this page is entered, even if the user later goes Back.
-			solution.WirelessSuitable = false;
+			NetworkPlannerApplication.Solution.WirelessSuitable = false;
 			
 			base.OnEnterPage ();
 		}
